@@ -13,8 +13,6 @@ using System.Text.RegularExpressions;
 using System.Threading;
 using System.Threading.Tasks;
 using System.Windows.Forms;
-using BoleteraPrirenix.Conexion;
-using BoleteraPrirenix.Controllers;
 using BoleteraPrirenix.DBMySQL;
 using BoleteraPrirenix.DBSQLite;
 using BoleteraPrirenix.DBJson;
@@ -29,7 +27,7 @@ namespace BoleteraPrirenix
         /// <summary>
         /// Copies the chosen logo into the local "images" folder as "logo" plus the original
         /// extension, so the stored path stays the same whatever file is picked. For example,
-        /// C:\x\marca.png becomes images\logo.png.
+        /// C:\x\marca.png becomes images/logo.png.
         /// </summary>
         private void btnCargarImagen_Click(object sender, EventArgs e)
         {
@@ -47,7 +45,7 @@ namespace BoleteraPrirenix
                     {
                         System.IO.Directory.CreateDirectory("images");
                     }
-                    pathImg = "images\\logo" + f.Extension;
+                    pathImg = "images/logo" + f.Extension;
                     // File.Copy without the overwrite flag throws if the target exists, so an
                     // older logo with the same extension is deleted first. A logo with a different
                     // extension is left on disk.

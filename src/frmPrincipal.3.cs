@@ -695,7 +695,7 @@ namespace BoleteraPrirenix
 
             mPen.guardarPensiones(info);
             // The image path is relative, so it resolves against the process working directory.
-            pbDocument.Image = System.Drawing.Image.FromFile("images\\database.png");
+            pbDocument.Image = System.Drawing.Image.FromFile("images/database.png");
 
             int cantPensiones = mPen.contPensiones();
 

@@ -13,7 +13,6 @@ using BoleteraPrirenix.Printer;
 using System.Linq;
 using BoleteraPrirenix.DBSQLite.TBLicencias;
 using BoleteraPrirenix.DBMySQL;
-using BoleteraPrirenix.HttpsRequest;
 using File = System.IO.File;
 using System.Data.SQLite;
 using System.Security.Cryptography;
@@ -259,7 +258,7 @@ namespace BoleteraPrirenix
                 // "None" therefore leaves the picture box empty and never reaches Image.FromFile.
                 if (pathImg.Contains("logo."))
                 {
-                    pbLogo.Image = Image.FromFile(pathImg);
+                    pbLogo.Image = Image.FromFile(pathImg.Replace('\\', '/'));
                 }
                 txtBoletoNombre.Text = conf.boletoNombre;
                 txtBoletoDireccion.Text = conf.boletoDireccion;
@@ -371,12 +370,12 @@ namespace BoleteraPrirenix
                 int cant = mPen.contPensiones();
                 if (cant > 0)
                 {
-                    pbDocument.Image = Image.FromFile(@"images\database.png");
+                    pbDocument.Image = Image.FromFile(@"images/database.png");
                     lblCantPensiones.Text = "Cantidad de pensiones: " + cant.ToString();
                 }
                 else
                 {
-                    pbDocument.Image = Image.FromFile(@"images\update.png");
+                    pbDocument.Image = Image.FromFile(@"images/update.png");
                 }
                 txtIpServidor.Text = conf.servidorIpServidor;
                 txtPuertoServidor.Text = conf.servidorPuerto;

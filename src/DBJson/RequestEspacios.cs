@@ -1,5 +1,3 @@
-using BoleteraPrirenix.Configuration;
-using BoleteraPrirenix.Views.VistaTerminalEntrada;
 using System.Collections.Generic;
 using System.Net.Http;
 using System.Threading.Tasks;

@@ -1,6 +1,5 @@
 using System.Collections.Generic;
 using System.Text;
-using BoleteraPrirenix.Configuration;
 using MySql.Data.MySqlClient;
 
 namespace BoleteraPrirenix.DBMySQL

@@ -84,7 +84,7 @@ namespace BoleteraPrirenix.Printer
                 
                 if (imp.rutaImagen.Contains("logo."))
                 {
-                    imgLogo = Image.FromFile(imp.rutaImagen);
+                    imgLogo = Image.FromFile(imp.rutaImagen.Replace('\\', '/'));
                     e.Graphics.DrawImage(imgLogo, (e.PageBounds.Width - imp.anchoImagen )/ 2, areaPaint.Y+15, imp.anchoImagen, imp.altoImagen);
                 }
                 

@@ -1,0 +1,19 @@
+#!/usr/bin/env bash
+# Sourced by start.sh and test.sh: installs what a fresh machine lacks, builds the program and its
+# tests, and starts the services that it prints and stores through.
+set -e
+cd "$(dirname "${BASH_SOURCE[0]}")"
+
+packages="mono-complete libsqlite3-0 xvfb xauth cups printer-driver-cups-pdf"
+missing=$(for p in $packages; do dpkg -s "$p" >/dev/null 2>&1 || echo "$p"; done)
+if [ -n "$missing" ]; then
+    apt-get update -qq
+    DEBIAN_FRONTEND=noninteractive apt-get install -y -qq --no-install-recommends $missing >/dev/null
+fi
+
+dotnet build -nologo -v q tests/Tests.csproj
+
+# The USB ticket printer: a cups-pdf queue under the program's default printer name.
+pgrep -x cupsd >/dev/null || cupsd
+until lpstat -r >/dev/null 2>&1; do sleep 0.2; done
+lpstat -p POS104 >/dev/null 2>&1 || lpadmin -p POS104 -E -v cups-pdf:/ -P /usr/share/ppd/cups-pdf/CUPS-PDF_opt.ppd 2>/dev/null
