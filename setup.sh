@@ -4,7 +4,7 @@
 set -e
 cd "$(dirname "${BASH_SOURCE[0]}")"
 
-packages="mono-complete libsqlite3-0 xvfb xauth cups printer-driver-cups-pdf"
+packages="mono-complete libsqlite3-0 xvfb xauth cups printer-driver-cups-pdf gcc socat"
 missing=$(for p in $packages; do dpkg -s "$p" >/dev/null 2>&1 || echo "$p"; done)
 if [ -n "$missing" ]; then
     apt-get update -qq
@@ -12,6 +12,8 @@ if [ -n "$missing" ]; then
 fi
 
 dotnet build -nologo -v q tests/Tests.csproj
+mkdir -p stubs/bin
+gcc -shared -fPIC -O2 -o stubs/bin/ioctl_shim.so stubs/ioctl_shim.c -ldl
 
 # The USB ticket printer: a cups-pdf queue under the program's default printer name.
 pgrep -x cupsd >/dev/null || cupsd

@@ -3,4 +3,4 @@
 . "$(dirname "$0")/setup.sh"
 runner=$(find "$(dotnet nuget locals global-packages -l | sed 's/^[^/]*//')" -path '*xunit.runner.console/2.9.3/tools/net48/xunit.console.exe')
 cd tests/bin/Debug/net48
-MONO_IOMAP=all mono "$runner" Tests.dll
+MONO_IOMAP=all LD_PRELOAD=$OLDPWD/stubs/bin/ioctl_shim.so mono "$runner" Tests.dll

@@ -455,8 +455,8 @@ namespace BoleteraPrirenix.PLC
         }
 
         /// <summary>
-        /// Replies are read only from what is already buffered right after writing, so a reply that
-        /// arrives later is missed and an empty string is returned.
+        /// The first character of the reply is awaited up to ReadTimeout; with no reply by then an
+        /// empty string is returned.
         /// </summary>
         public async Task<string> enviarComando(SerialPort plcPort, string comando)
         {
@@ -469,10 +469,10 @@ namespace BoleteraPrirenix.PLC
                         var vResult = "";
                         plcPort.Write(comando);
                         plcPort.ReadTimeout = 500;
-                        while (plcPort.BytesToRead > 0)
+                        do
                         {
                             vResult += ((char)plcPort.ReadChar()).ToString();
-                        }
+                        } while (plcPort.BytesToRead > 0);
                         plcPort.DiscardInBuffer();
                         plcPort.DiscardOutBuffer();
                         return vResult;

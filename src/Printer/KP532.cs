@@ -207,11 +207,11 @@ namespace BoleteraPrirenix.Printer
                 // Stale bytes are discarded so the next read is the answer to this request.
                 portPrinter.DiscardInBuffer();
                 portPrinter.DiscardOutBuffer();
-                Thread.Sleep(25);
 
                 //check ticket retirado
                 con.writePort(portPrinter, cmd.printer_init);
                 con.writePort(portPrinter, cmd.status_printer);
+                Thread.Sleep(25);
 
                 // Reads only if a reply has already arrived within the short wait; otherwise the
                 // loop polls again.
@@ -236,11 +236,11 @@ namespace BoleteraPrirenix.Printer
         {
             portPrinter.DiscardInBuffer();
             portPrinter.DiscardOutBuffer();
-            Thread.Sleep(500);
 
             //check if delivery paper
             con.writePort(portPrinter, cmd.printer_init);
             con.writePort(portPrinter, cmd.status_paper);
+            Thread.Sleep(500);
 
             if (portPrinter.BytesToRead > 0)
             {

@@ -1,0 +1,139 @@
+using System;
+using System.IO.Ports;
+using System.Linq;
+using System.Threading;
+using System.Threading.Tasks;
+using BoleteraPrirenix.DBSQLite;
+using BoleteraPrirenix.DBSQLite.TBConfiguracion;
+using BoleteraPrirenix.PLC;
+using BoleteraPrirenix.Printer;
+using Xunit;
+
+namespace BoleteraPrirenix.Tests
+{
+    public class SerialDeviceTests : WorkingDirectory, IDisposable
+    {
+        private readonly MethodConfiguracion mConf = new MethodConfiguracion();
+        private readonly DBBoletos db = new DBBoletos();
+        private readonly MonitorPLC monitor = new MonitorPLC();
+        private readonly SerialPair plc = new SerialPair("plc");
+        private readonly SerialPair printer = new SerialPair("printer");
+        private Thread thrPLC;
+        private Thread thrPrinter;
+        private volatile bool paper = true;
+        private volatile bool ticketTaken = true;
+
+        public SerialDeviceTests()
+        {
+            mConf.obtConfiguracion();
+        }
+
+        public void Dispose()
+        {
+            thrPLC?.Abort();
+            thrPrinter?.Abort();
+            plc.Dispose();
+            printer.Dispose();
+        }
+
+        /// <summary>Starts monitoring as iniciar does, with the printer answering its status requests.</summary>
+        private void startMonitor(bool takeTicket, bool statusPaper)
+        {
+            thrPrinter = new Thread(() =>
+            {
+                while (true)
+                {
+                    string text = printer.WaitFor("\u0010\u0004", 100);
+                    int request = text.LastIndexOf("\u0010\u0004");
+                    if (request >= 0 && request + 2 < text.Length)
+                    {
+                        char status = text[request + 2];
+                        if (status == '\u0004') printer.DeviceEnd.Write(new[] { (byte)(paper ? 18 : 114) }, 0, 1);
+                        if (status == '\u0001' && ticketTaken) printer.DeviceEnd.Write(new byte[] { 146 }, 0, 1);
+                    }
+                }
+            });
+            thrPrinter.Start();
+            thrPLC = new Thread(() => monitor.initMonitor(plc.ProgramEnd, printer.ProgramEnd, "Prirenix", "Calle 1", "Leyenda", "B", "qr",
+                takeTicket, statusPaper, 0, false, false, "", 0, false, false, true));
+            thrPLC.Start();
+        }
+
+        [Fact] // job 7
+        public void AButtonPressPrintsTheNextTicketStoresItAndOpensTheBarrier()
+        {
+            db.insertInfo("20240105100000100041", "2024-01-05 10:00:00.00", 41);
+            int pulsos = mConf.obtPulsos();
+            startMonitor(false, false);
+
+            plc.DeviceEnd.Write("BOTON");
+
+            Assert.Contains("abrir", plc.WaitFor("abrir"));
+            TBBoletos ticket = db.getData().Last();
+            Assert.Equal(42, ticket.folio);
+            string printed = printer.WaitFor("Folio 42 - B");
+            Assert.Contains("Folio 42 - B", printed);
+            Assert.Contains(ticket.boleto, printed);
+            Assert.Equal("01" + "00042", ticket.boleto.Substring(13));
+            Assert.Equal(pulsos + 1, mConf.obtPulsos());
+        }
+
+        [Fact]
+        public void WithoutPaperNothingIsPrintedStoredOrOpened()
+        {
+            paper = false;
+            startMonitor(false, true);
+
+            plc.DeviceEnd.Write("BOTON");
+
+            Assert.DoesNotContain("Folio", printer.WaitFor("Folio", 2500));
+            Assert.Equal("", plc.WaitFor(null, 100));
+            Assert.Null(db.getData());
+        }
+
+        [Fact]
+        public void WithTakeTicketCheckingTheBarrierOpensOnlyOnceTheTicketIsTaken()
+        {
+            ticketTaken = false;
+            startMonitor(true, true);
+
+            plc.DeviceEnd.Write("BOTON");
+
+            Assert.Contains("Folio 1 - B", printer.WaitFor("Folio 1 - B"));
+            Assert.DoesNotContain("abrir", plc.WaitFor("abrir", 1500));
+            ticketTaken = true;
+            Assert.Contains("abrir", plc.WaitFor("abrir"));
+        }
+
+        [Fact] // job 13
+        public void TheReportPrintsTheCountsOfItsRange()
+        {
+            db.insertInfo("A1", "2024-01-05 10:00:00.00", 1);
+            db.insertInfo("A2", "2024-01-05 11:00:00.00", 2);
+            db.insertInfo("A3", "2024-01-06 10:00:00.00", 3);
+
+            new KP532().printReport(printer.ProgramEnd, "Prirenix", "Calle 1", "A", true, false, true, "2024-01-05", "2024-01-05");
+
+            string report = printer.WaitFor("principio - 3");
+            Assert.Contains("Boletos emitidos desde el 05/01/2024 hasta el 05/01/2024 - 2", report);
+            Assert.Contains("Total de boletos emitidos desde el principio - 3", report);
+            Assert.Contains("Revisa el estado del papel: SI", report);
+        }
+
+        [Fact] // job 4
+        public async Task AConsoleCommandReturnsThePlcReply()
+        {
+            Task device = Task.Run(() =>
+            {
+                plc.WaitFor("estado");
+                Thread.Sleep(100);
+                plc.DeviceEnd.Write("OK estado\r\n");
+            });
+
+            string reply = await monitor.enviarComando(plc.ProgramEnd, "estado");
+
+            await device;
+            Assert.Equal("OK estado\r\n", reply);
+        }
+    }
+}
