@@ -4,7 +4,7 @@
 set -e
 cd "$(dirname "${BASH_SOURCE[0]}")"
 
-packages="mono-complete libsqlite3-0 xvfb xauth cups printer-driver-cups-pdf gcc socat"
+packages="mono-complete libsqlite3-0 xvfb xauth cups printer-driver-cups-pdf gcc socat poppler-utils"
 missing=$(for p in $packages; do dpkg -s "$p" >/dev/null 2>&1 || echo "$p"; done)
 if [ -n "$missing" ]; then
     apt-get update -qq
@@ -14,6 +14,8 @@ fi
 dotnet build -nologo -v q tests/Tests.csproj
 mkdir -p stubs/bin
 gcc -shared -fPIC -O2 -o stubs/bin/ioctl_shim.so stubs/ioctl_shim.c -ldl
+gcc -shared -fPIC -O2 -o stubs/bin/gdiplus_print.so stubs/gdiplus_print_shim.c -Wl,--no-as-needed -l:libgdiplus.so.0 -l:libcairo.so.2 -ldl
+sed 's|<dllmap dll="gdiplus" target="libgdiplus.so.0" os="!windows"/>|<dllmap dll="gdiplus" target="libgdiplus.so.0" os="!windows"><dllentry dll="'"$PWD"'/stubs/bin/gdiplus_print.so" name="GdipDrawString" target="GdipDrawString"/></dllmap>|' /etc/mono/config >stubs/bin/mono.config
 
 # The USB ticket printer: a cups-pdf queue under the program's default printer name.
 pgrep -x cupsd >/dev/null || cupsd

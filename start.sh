@@ -16,7 +16,7 @@ python3 stubs/plc.py run/plc.tty run/plc.in >>run/plc.log 2>&1 &
 python3 stubs/kp532.py run/printer.tty run/printer.in run/tickets >>run/printer.log 2>&1 &
 
 cd src/bin/Debug/net48
-export MONO_IOMAP=all LD_PRELOAD=$OLDPWD/stubs/bin/ioctl_shim.so
+export MONO_IOMAP=all MONO_CONFIG=$OLDPWD/stubs/bin/mono.config LD_PRELOAD=$OLDPWD/stubs/bin/ioctl_shim.so
 if [ -n "$DISPLAY" ]; then
     exec mono BoleteraPrirenix.exe
 fi

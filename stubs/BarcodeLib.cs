@@ -19,7 +19,7 @@ namespace BarcodeLib
             BarcodeWriter writer = new BarcodeWriter
             {
                 Format = BarcodeFormat.CODE_128,
-                Options = new EncodingOptions { Width = width, Height = height },
+                Options = new EncodingOptions { Width = width, Height = height, PureBarcode = true },
                 Renderer = new BitmapRenderer { Foreground = foreColor, Background = backColor }
             };
             return writer.Write(data);
