@@ -4,7 +4,7 @@
 set -e
 cd "$(dirname "${BASH_SOURCE[0]}")"
 
-packages="mono-complete libsqlite3-0 xvfb xauth cups printer-driver-cups-pdf gcc socat poppler-utils"
+packages="mono-complete libsqlite3-0 xvfb xauth cups printer-driver-cups-pdf gcc socat poppler-utils mariadb-server"
 missing=$(for p in $packages; do dpkg -s "$p" >/dev/null 2>&1 || echo "$p"; done)
 if [ -n "$missing" ]; then
     apt-get update -qq
@@ -21,3 +21,9 @@ sed 's|<dllmap dll="gdiplus" target="libgdiplus.so.0" os="!windows"/>|<dllmap dl
 pgrep -x cupsd >/dev/null || cupsd
 until lpstat -r >/dev/null 2>&1; do sleep 0.2; done
 lpstat -p POS104 >/dev/null 2>&1 || lpadmin -p POS104 -E -v cups-pdf:/ -P /usr/share/ppd/cups-pdf/CUPS-PDF_opt.ppd 2>/dev/null
+
+# The monthly-pass server: MariaDB with the schema, sql_mode '' (the program's INSERT writes '' into
+# the integer idPension) and the program's default login, root with an empty password, over TCP.
+mysqladmin ping >/dev/null 2>&1 || service mariadb start >/dev/null
+mysql -e "SET GLOBAL sql_mode=''; ALTER USER root@localhost IDENTIFIED VIA mysql_native_password USING PASSWORD('') OR unix_socket;"
+mysql <src/DBMySQL/pensiones.sql
