@@ -6,6 +6,6 @@ runner=$(find "$(dotnet nuget locals global-packages -l | sed 's/^[^/]*//')" -pa
 cd tests/bin/Debug/net48
 export MONO_IOMAP=all MONO_CONFIG=$OLDPWD/stubs/bin/mono.config LD_PRELOAD=$OLDPWD/stubs/bin/ioctl_shim.so
 if [ -n "$DISPLAY" ]; then
-    exec mono "$runner" Tests.dll
+    exec mono "$runner" Tests.dll -noshadow
 fi
-exec xvfb-run -a mono "$runner" Tests.dll
+exec xvfb-run -a mono "$runner" Tests.dll -noshadow

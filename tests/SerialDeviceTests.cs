@@ -16,8 +16,8 @@ namespace BoleteraPrirenix.Tests
         private readonly MethodConfiguracion mConf = new MethodConfiguracion();
         private readonly DBBoletos db = new DBBoletos();
         private readonly MonitorPLC monitor = new MonitorPLC();
-        private readonly SerialPair plc = new SerialPair("plc");
-        private readonly SerialPair printer = new SerialPair("printer");
+        private readonly SerialPair plc;
+        private readonly SerialPair printer;
         private Thread thrPLC;
         private Thread thrPrinter;
         private volatile bool paper = true;
@@ -25,6 +25,8 @@ namespace BoleteraPrirenix.Tests
 
         public SerialDeviceTests()
         {
+            plc = new SerialPair("plc");
+            printer = new SerialPair("printer");
             mConf.obtConfiguracion();
         }
 

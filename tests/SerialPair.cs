@@ -22,7 +22,7 @@ namespace BoleteraPrirenix.Tests
         public SerialPair(string name)
         {
             string a = Path.GetFullPath(name + ".program"), b = Path.GetFullPath(name + ".device");
-            socat = Process.Start("socat", $"pty,raw,echo=0,link={a} pty,raw,echo=0,link={b}");
+            socat = Process.Start(new ProcessStartInfo("socat", $"pty,raw,echo=0,link={a} pty,raw,echo=0,link={b}") { UseShellExecute = false });
             for (int i = 0; i < 100 && !(File.Exists(a) && File.Exists(b)); i++) Thread.Sleep(50);
             Connection con = new Connection();
             ProgramEnd = con.connection(a, 9600);
