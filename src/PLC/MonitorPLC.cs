@@ -342,7 +342,7 @@ namespace BoleteraPrirenix.PLC
             {
                 if (Directory.Exists("audios"))
                 {
-                    string path = "audios\\";
+                    string path = "audios/";
                     var horas_ = int.Parse(entrada.ToString("hh"));
                     var minutos_ = int.Parse(entrada.ToString("mm"));
                     SoundPlayer sound_Bienvenida = new SoundPlayer(path + "bienvenida.wav");
@@ -418,7 +418,7 @@ namespace BoleteraPrirenix.PLC
             {
                 if (Directory.Exists("audios"))
                 {
-                    string path = "audios\\";
+                    string path = "audios/";
                     SoundPlayer sound_error = new SoundPlayer(path + audio);
                     sound_error.PlaySync();
                 }
