@@ -11,10 +11,10 @@ using Xunit;
 
 namespace BoleteraPrirenix.Tests
 {
-    /// <summary>Prints through CUPS to the cups-pdf queue POS104, which writes $HOME/PDF.</summary>
+    /// <summary>Prints through CUPS to the cups-pdf queue POS104, which writes to PDF/ in the user's home.</summary>
     public class UsbPrinterTests : WorkingDirectory
     {
-        private static readonly string pdfFolder = Path.Combine(Environment.GetEnvironmentVariable("HOME"), "PDF");
+        private static readonly string pdfFolder = Path.Combine(File.ReadAllLines("/etc/passwd").Select(l => l.Split(':')).First(f => f[0] == Environment.UserName)[5], "PDF");
         private readonly MonitorPLC monitor = new MonitorPLC();
 
         /// <summary>The ticket as validarCamposImpresoraUSB fills it from the seed settings.</summary>
@@ -37,7 +37,7 @@ namespace BoleteraPrirenix.Tests
             for (int i = 0; i < 150; i++)
             {
                 Thread.Sleep(200);
-                foreach (FileInfo pdf in Directory.Exists(pdfFolder) ? new DirectoryInfo(pdfFolder).GetFiles("*.pdf") : new FileInfo[0])
+                foreach (FileInfo pdf in Directory.Exists(pdfFolder) ? new DirectoryInfo(pdfFolder).GetFiles("*.pdf").Where(f => f.LastWriteTime > DateTime.Now.AddMinutes(-5)).ToArray() : new FileInfo[0])
                 {
                     Process pdftotext = Process.Start(new ProcessStartInfo("pdftotext", $"\"{pdf.FullName}\" -") { RedirectStandardOutput = true, UseShellExecute = false });
                     string page = pdftotext.StandardOutput.ReadToEnd();
