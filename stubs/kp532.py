@@ -30,6 +30,7 @@ class Printer:
         self.text = ""
         self.align = 0
         self.count = 0
+        self.qr = ""
 
     def line(self, text):
         if self.align == 1:
