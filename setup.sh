@@ -3,6 +3,7 @@
 # tests, and starts the services that it prints and stores through.
 set -e
 cd "$(dirname "${BASH_SOURCE[0]}")"
+root=$PWD
 
 packages="mono-complete libsqlite3-0 xvfb xauth cups printer-driver-cups-pdf gcc socat poppler-utils mariadb-server"
 missing=$(for p in $packages; do dpkg -s "$p" >/dev/null 2>&1 || echo "$p"; done)
@@ -27,3 +28,12 @@ lpstat -p POS104 >/dev/null 2>&1 || lpadmin -p POS104 -E -v cups-pdf:/ -P /usr/s
 mysqladmin ping >/dev/null 2>&1 || service mariadb start >/dev/null
 mysql -e "SET GLOBAL sql_mode=''; ALTER USER root@localhost IDENTIFIED VIA mysql_native_password USING PASSWORD('') OR unix_socket;"
 mysql <src/DBMySQL/pensiones.sql
+
+# Runs mono in the current folder with the stand-ins loaded, on Xvfb when there is no display.
+run_mono() {
+    export MONO_IOMAP=all MONO_CONFIG=$root/stubs/bin/mono.config LD_PRELOAD=$root/stubs/bin/ioctl_shim.so
+    if [ -n "$DISPLAY" ]; then
+        exec mono "$@"
+    fi
+    exec xvfb-run -a -s "-screen 0 1024x768x24" mono "$@"
+}

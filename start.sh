@@ -18,9 +18,5 @@ python3 stubs/kp532.py run/printer.tty run/printer.in run/tickets >>run/printer.
 python3 stubs/webapi.py stubs/webapi.json run/webapi.json >>run/webapi.log 2>&1 &
 
 cd src/bin/Debug/net48
-export MONO_IOMAP=all MONO_CONFIG=$OLDPWD/stubs/bin/mono.config LD_PRELOAD=$OLDPWD/stubs/bin/ioctl_shim.so
-export ALSA_CONFIG_PATH=/usr/share/alsa/alsa.conf:$OLDPWD/stubs/asound.conf
-if [ -n "$DISPLAY" ]; then
-    exec mono BoleteraPrirenix.exe
-fi
-exec xvfb-run -a -s "-screen 0 1024x768x24" mono BoleteraPrirenix.exe
+export ALSA_CONFIG_PATH=/usr/share/alsa/alsa.conf:$root/stubs/asound.conf
+run_mono BoleteraPrirenix.exe
