@@ -1,5 +1,7 @@
 using System;
 using System.Diagnostics;
+using System.Drawing;
+using System.Drawing.Imaging;
 using System.IO;
 using System.Linq;
 using System.Threading;
@@ -52,7 +54,14 @@ namespace BoleteraPrirenix.Tests
         {
             string code = monitor.getInfoCode(DateTime.Now, 7, "B");
 
-            new PrinterUsb().imprimir(ticket(code));
+            Boletera boletera = ticket(code);
+            Directory.CreateDirectory("images");
+            new Bitmap(200, 80).Save("images/logo.png", ImageFormat.Png);
+            boletera.rutaImagen = "images/logo.png";
+            boletera.anchoImagen = 200;
+            boletera.altoImagen = 80;
+
+            new PrinterUsb().imprimir(boletera);
 
             string page = pdfWith(code);
             Assert.Contains("Prirenix", page);

@@ -1,4 +1,5 @@
 using System;
+using System.IO;
 using System.Linq;
 using System.Reflection;
 using System.Text.RegularExpressions;
@@ -7,6 +8,7 @@ using System.Windows.Forms;
 using BoleteraPrirenix.DBSQLite;
 using BoleteraPrirenix.DBSQLite.TBConfiguracion;
 using BoleteraPrirenix.PLC;
+using Newtonsoft.Json.Linq;
 using Xunit;
 
 namespace BoleteraPrirenix.Tests
@@ -50,7 +52,17 @@ namespace BoleteraPrirenix.Tests
                 plc.DeviceEnd.Write("BOTON");
                 Assert.DoesNotContain("Folio 2", printer.WaitFor("Folio 2", 3000));
                 Assert.Single(new DBBoletos().getData());
-                thrPLC.Abort();
+
+                // Stopped as iniciar stops it, a press with a space free again gives nothing.
+                thrPLC.Interrupt();
+                thrPLC.Abort(100);
+                thrPLC.Join();
+                JObject state = api.State;
+                state["espaciosDisponibles"] = 1;
+                File.WriteAllText("webapi.json", state.ToString());
+                plc.DeviceEnd.Write("BOTON");
+                Assert.DoesNotContain("Folio 2", printer.WaitFor("Folio 2", 3000));
+                Assert.Single(Regex.Matches(plc.WaitFor(null, 0), "abrir"));
             }
         }
 

@@ -61,13 +61,13 @@ namespace BoleteraPrirenix.PLC
                         {
                             if (validarEspacios)
                             {
-                                var resultEspacios = await rEspacios.consultarEspacios(ip);
+                                var resultEspacios = rEspacios.consultarEspacios(ip).Result;
                                 if (resultEspacios.espaciosDisponibles > 0)
                                 {
                                     imprimirCOM(plcPort, printerPort, nombre, direccion, leyenda, serie, tipoCodigo, takeTicket, activarSonido, usarSW, ip, plcRead, tiempoSubir, statusPaper, imprimirBoletoDosVeces, mostrarNumeroCodigo);
                                     // A space is subtracted only after the ticket path ran, even
                                     // when printing was skipped for lack of paper.
-                                    await rEspacios.restarEspacio(ip);
+                                    rEspacios.restarEspacio(ip).Wait();
                                 }
                                 else if (activarSonido)
                                 {
@@ -224,11 +224,11 @@ namespace BoleteraPrirenix.PLC
                         {
                             if (boleteraUsb.validarEspacios)
                             {
-                                var resultEspacios = await rEspacios.consultarEspacios(boleteraUsb.ipServidor);
+                                var resultEspacios = rEspacios.consultarEspacios(boleteraUsb.ipServidor).Result;
                                 if (resultEspacios.espaciosDisponibles > 0)
                                 {
                                     imprimirUSB(plcPort, boleteraUsb, plcRead);
-                                    await rEspacios.restarEspacio(boleteraUsb.ipServidor);
+                                    rEspacios.restarEspacio(boleteraUsb.ipServidor).Wait();
                                 }
                                 else if (boleteraUsb.activarSonido)
                                 {
@@ -287,15 +287,13 @@ namespace BoleteraPrirenix.PLC
 
         private async void imprimirUSB(SerialPort plcPort, Printer.Boletera boleteraUsb, string plcRead)
         {
+            boleteraUsb.entrada = DateTime.Now;
             if (boleteraUsb.activarSonido)
             {
-                // The sound thread is started before entrada is set below, so it may announce the
-                // previous ticket's time.
                 thrSonido = new System.Threading.Thread(() => this.sonar(boleteraUsb.entrada));
                 thrSonido.Start();
             }
             var folio = obtFolio();
-            boleteraUsb.entrada = DateTime.Now;
             boleteraUsb.codigo = getInfoCode(boleteraUsb.entrada, folio, boleteraUsb.serie);
             // Controller messages of 8 characters or more add characters 6..15 to the footer;
             // Substring(6, 10) needs at least 16 characters and throws otherwise.

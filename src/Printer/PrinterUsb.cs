@@ -33,12 +33,11 @@ namespace BoleteraPrirenix.Printer
             // what is drawn.
             if (imp.rutaImagen.Contains("logo."))
             {
-                // This overload adds no logo height even though a logo is drawn in this branch.
-                printdoc.DefaultPageSettings.PaperSize = new PaperSize("Boleto", anchoPapel, calcularAltoPapel(imp.tamFont, imp.tamCodigo)+ imp.tamPapel);
+                printdoc.DefaultPageSettings.PaperSize = new PaperSize("Boleto", anchoPapel, calcularAltoPapel(imp.tamFont, imp.tamCodigo, imp.altoImagen) + imp.tamPapel);
             }
             else
             {
-                printdoc.DefaultPageSettings.PaperSize = new PaperSize("Boleto", anchoPapel, calcularAltoPapel(imp.tamFont, imp.tamCodigo, imp.altoImagen) + imp.tamPapel);
+                printdoc.DefaultPageSettings.PaperSize = new PaperSize("Boleto", anchoPapel, calcularAltoPapel(imp.tamFont, imp.tamCodigo)+ imp.tamPapel);
             }
                 
             printdoc.DefaultPageSettings.Margins = new Margins(0, 0, 0, 0);
