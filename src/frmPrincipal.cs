@@ -251,14 +251,14 @@ namespace BoleteraPrirenix
                 txtTamCodigo.Text = conf.generalTamCodigo.ToString();
                 
                 //================CARGAR DATOS IMAGEN
-                pathImg = conf.generalRutaImagen;
+                pathImg = conf.generalRutaImagen.Replace('\\', '/');
                 txtAnchoImagen.Text = conf.generalAnchoImagen.ToString();
                 txtAltoImagen.Text = conf.generalAltoImagen.ToString();
                 // The logo is loaded only when the saved path contains "logo.". The default value
                 // "None" therefore leaves the picture box empty and never reaches Image.FromFile.
                 if (pathImg.Contains("logo."))
                 {
-                    pbLogo.Image = Image.FromFile(pathImg.Replace('\\', '/'));
+                    pbLogo.Image = Image.FromFile(pathImg);
                 }
                 txtBoletoNombre.Text = conf.boletoNombre;
                 txtBoletoDireccion.Text = conf.boletoDireccion;

@@ -83,7 +83,7 @@ namespace BoleteraPrirenix.Printer
                 
                 if (imp.rutaImagen.Contains("logo."))
                 {
-                    imgLogo = Image.FromFile(imp.rutaImagen.Replace('\\', '/'));
+                    imgLogo = Image.FromFile(imp.rutaImagen);
                     e.Graphics.DrawImage(imgLogo, (e.PageBounds.Width - imp.anchoImagen )/ 2, areaPaint.Y+15, imp.anchoImagen, imp.altoImagen);
                 }
                 
