@@ -1,9 +1,11 @@
 using System;
 using System.Collections.Generic;
 using System.Data.SQLite;
+using System.Diagnostics;
 using System.IO;
 using System.Linq;
 using System.Reflection;
+using System.Text.RegularExpressions;
 using BoleteraPrirenix.DBJson;
 using BoleteraPrirenix.DBSQLite;
 using BoleteraPrirenix.DBSQLite.TBConfiguracion;
@@ -29,6 +31,13 @@ namespace BoleteraPrirenix.Tests
             }
         }
 
+        /// <summary>How many of this process's open files are this test's boletos.db.</summary>
+        private static int openDatabaseFiles()
+        {
+            Process ls = Process.Start(new ProcessStartInfo("ls", "-l /proc/" + Process.GetCurrentProcess().Id + "/fd") { RedirectStandardOutput = true, UseShellExecute = false });
+            return Regex.Matches(ls.StandardOutput.ReadToEnd(), Regex.Escape(Path.GetFullPath("boletos.db")) + "$", RegexOptions.Multiline).Count;
+        }
+
         [Fact] // jobs 1 and 12
         public void FirstStartSeedsTheSettingsAndUpdateConfSavesThem()
         {
@@ -40,11 +49,12 @@ namespace BoleteraPrirenix.Tests
             Assert.Equal("local", conf.generalTipoPension);
             Assert.True(conf.mostrarNumeroCodigo);
 
-            mConf.updateConf(new Dictionary<string, string> { { "generalTamFont", "12" }, { "generalActivarSonido", "1" }, { "boletoNombre", "Plaza 7" } });
+            mConf.updateConf(new Dictionary<string, string> { { "generalTamFont", "12" }, { "generalActivarSonido", "1" }, { "regMovPensiones", "true" }, { "boletoNombre", "Plaza 7" } });
 
             conf = mConf.obtConfiguracion();
             Assert.Equal(12, conf.generalTamFont);
             Assert.True(conf.generalActivarSonido);
+            Assert.True(conf.regMovPensiones);
             Assert.Equal("Plaza 7", conf.boletoNombre);
             Assert.Equal("integer", columnType("generalTamFont"));
             Assert.Equal("integer", columnType("generalActivarSonido"));
@@ -63,6 +73,7 @@ namespace BoleteraPrirenix.Tests
             Assert.Equal(Path.GetFullPath(file["nombre"]), file["ruta"]);
             Assert.Equal(new[] { "id,boleto,fechaHora,folio,", "1,A1,05/01/2024 10:00:00,1," }, File.ReadAllLines(file["ruta"]));
             Assert.Null(plc.exportCSV("2023-01-01", "2023-01-02"));
+            Assert.Equal(0, openDatabaseFiles());
         }
 
         [Fact] // job 15
@@ -78,6 +89,7 @@ namespace BoleteraPrirenix.Tests
             db.insertInfo("A2", "2024-01-05 11:00:00.00", 2);
             Assert.Equal("", plc.deleteTickets(false));
             Assert.Equal(0, db.getCountTickets());
+            Assert.Equal(0, openDatabaseFiles());
         }
 
         [Fact] // job 16
@@ -90,6 +102,7 @@ namespace BoleteraPrirenix.Tests
 
             mConf.updateConf(new Dictionary<string, string> { { "pulsos", "0" } });
             Assert.Equal(0, mConf.obtPulsos());
+            Assert.Equal(0, openDatabaseFiles());
         }
 
         [Fact] // job 18
@@ -115,6 +128,7 @@ namespace BoleteraPrirenix.Tests
             Assert.True(mPen.validarPension("abc-100"));
             Assert.True(mPen.validarPension("ABC-101"));
             Assert.False(mPen.validarPension("ABC-102"));
+            Assert.Equal(0, openDatabaseFiles());
         }
 
         [Fact] // job 24
@@ -150,6 +164,7 @@ namespace BoleteraPrirenix.Tests
 
             db.insertInfo("A2", "2024-01-05 10:01:00.00", 99999);
             Assert.Equal(1, obtFolio.Invoke(plc, null));
+            Assert.Equal(0, openDatabaseFiles());
         }
 
         [Fact]
@@ -168,6 +183,7 @@ namespace BoleteraPrirenix.Tests
             Assert.Equal(3, db.getCountTickets("2024-01-05", "2024-01-07"));
             Assert.Null(db.getData("2024-02-01", "2024-02-01"));
             Assert.Equal(0, db.getCountTickets("2024-02-01", "2024-02-01"));
+            Assert.Equal(0, openDatabaseFiles());
         }
     }
 }

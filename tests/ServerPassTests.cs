@@ -40,7 +40,8 @@ namespace BoleteraPrirenix.Tests
         public void WithoutTheInsideCheckAKnownPassIsValidAndLeftAlone()
         {
             Assert.Equal("valida", mPSer.revisarPension("S-300", serv));
-            Assert.Equal("valida", mPSer.revisarPension("S-300", serv));
+            // Each check gives its connection back: more checks than the pool holds (100) answer.
+            for (int i = 0; i < 100; i++) Assert.Equal("valida", mPSer.revisarPension("S-300", serv));
             Assert.Equal("", mPSer.obtPensiones(serv).Single(p => p.pension == "S-300").estado);
             Assert.Equal("no valido", mPSer.revisarPension("S-999", serv));
         }

@@ -35,7 +35,7 @@ namespace BoleteraPrirenix.DBJson
                 // extra curl arguments.
                 string strCommand = "-X POST --data-raw " + QuoteArgument(data) + " " + QuoteArgument(url);
 
-                Process process = new Process
+                using (Process process = new Process
                 {
                     StartInfo = new ProcessStartInfo
                     {
@@ -45,16 +45,17 @@ namespace BoleteraPrirenix.DBJson
                         CreateNoWindow = true,
                         RedirectStandardOutput = true
                     }
-                };
+                })
+                {
+                    process.Start();
 
-                process.Start();
+                    // Reads all output before waiting, since waiting first can block if curl fills
+                    // the redirected output pipe.
+                    string output = process.StandardOutput.ReadToEnd();
+                    process.WaitForExit();
 
-                // Reads all output before waiting, since waiting first can block if curl fills the
-                // redirected output pipe.
-                string output = process.StandardOutput.ReadToEnd();
-                process.WaitForExit();
-
-                return output;
+                    return output;
+                }
             }
             catch
             {

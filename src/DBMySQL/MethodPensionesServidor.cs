@@ -49,9 +49,7 @@ namespace BoleteraPrirenix.DBMySQL
 
                                 string query = "UPDATE b9310_pensiones SET estado='adentro' WHERE pension = @pension";
 
-                                this.db.executeNonQuery(this.mSql, query, new MySqlParameter("@pension", pension));
-
-                                return "valida";
+                                return this.db.executeNonQuery(this.mSql, query, new MySqlParameter("@pension", pension)) ? "valida" : "no valido";
                             }
                             else
                             {
@@ -76,6 +74,11 @@ namespace BoleteraPrirenix.DBMySQL
                 // Connection, query and update errors all read as "no valido", so a server outage
                 // looks the same as an unknown pass.
                 return "no valido";
+            }
+            finally
+            {
+                // Whatever the result, the connection goes back closed.
+                this.mSql.Close();
             }
 
             return "no valido";
@@ -108,13 +111,15 @@ namespace BoleteraPrirenix.DBMySQL
                         // throws and ends the read.
                         l.Add(new TBPensionesServidor(int.Parse(reader["idPension"].ToString()), reader["pension"].ToString(), reader["estado"].ToString()));
                     }
-
-                    this.mSql.Close();
                 }
             }
             catch
             {
 
+            }
+            finally
+            {
+                this.mSql.Close();
             }
 
             return l;
@@ -150,6 +155,7 @@ namespace BoleteraPrirenix.DBMySQL
             }
             catch
             {
+                this.mSql.Close();
                 return "None";
             }
 
@@ -159,8 +165,8 @@ namespace BoleteraPrirenix.DBMySQL
         }
 
         /// <summary>
-        /// Replaces the whole pass table with the given list. Returns false on any error, which may
-        /// leave the table partly filled.
+        /// Replaces the whole pass table with the given list. Returns false on any error, including
+        /// a delete or insert that fails, which may leave the table partly filled.
         /// </summary>
         public bool guardarInfo(List<string> pensiones, ConfiguracionServidor serv)
         {
@@ -170,9 +176,9 @@ namespace BoleteraPrirenix.DBMySQL
             {
                 // A failed count returns "None", which int.Parse rejects, so the method returns
                 // false before deleting anything.
-                if (int.Parse(this.obtCantPensiones(serv)) > 0)
+                if (int.Parse(this.obtCantPensiones(serv)) > 0 && !this.eliminarInfo(serv))
                 {
-                    this.eliminarInfo(serv);
+                    return false;
                 }
 
                 foreach (string pension in pensiones)
@@ -180,7 +186,10 @@ namespace BoleteraPrirenix.DBMySQL
                     // Each insert writes '' for the id and estado columns and opens and closes the
                     // connection once per pass. Duplicates in the list are inserted as separate
                     // rows.
-                    this.db.executeNonQuery(this.mSql, "INSERT INTO b9310_pensiones VALUES ('', @pension, '')", new MySqlParameter("@pension", pension));
+                    if (!this.db.executeNonQuery(this.mSql, "INSERT INTO b9310_pensiones VALUES ('', @pension, '')", new MySqlParameter("@pension", pension)))
+                    {
+                        return false;
+                    }
                 }
 
                 return true;

@@ -34,8 +34,8 @@ namespace BoleteraPrirenix.DBMySQL
         }
 
         /// <summary>
-        /// Opens the connection, runs the statement and closes it again, so the connection must
-        /// come in closed. Returns false on any failure instead of throwing.
+        /// Opens the connection, runs the statement and closes it again, also on failure, so the
+        /// connection must come in closed. Returns false on any failure instead of throwing.
         /// </summary>
         public bool executeNonQuery(MySqlConnection con, string query)
         {
@@ -56,7 +56,7 @@ namespace BoleteraPrirenix.DBMySQL
             }
             catch
             {
-
+                con.Close();
             }
 
             return false;
@@ -80,7 +80,7 @@ namespace BoleteraPrirenix.DBMySQL
             }
             catch
             {
-
+                con.Close();
             }
 
             return false;

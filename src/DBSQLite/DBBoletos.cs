@@ -16,8 +16,8 @@ namespace BoleteraPrirenix.DBSQLite
         public string nameDatabase { get { return @"boletos.db"; } }
 
         /// <summary>
-        /// Open failures are swallowed, so callers get back an unopened connection and the error
-        /// surfaces later, at the first command that runs on it.
+        /// Returns the connection opened; an open failure is thrown to the caller with its own
+        /// cause.
         /// </summary>
         public SQLiteConnection connection()
         {
@@ -28,7 +28,8 @@ namespace BoleteraPrirenix.DBSQLite
             }
             catch
             {
-
+                connection.Dispose();
+                throw;
             }
             return connection;
         }
@@ -117,16 +118,15 @@ namespace BoleteraPrirenix.DBSQLite
 
         public int executeNonQuery(string sql)
         {
-            // A second connection is built from the one returned by connection(). Only this copy
-            // is closed here.
-            SQLiteConnection sQLiteConnection = new SQLiteConnection(this.connection());
-            SQLiteCommand com = new SQLiteCommand(sQLiteConnection);
-            com.CommandText = sql;
-            // Returns the affected-row count. validarLicencia relies on this value to detect
-            // whether a key matched.
-            int val = com.ExecuteNonQuery();
-            sQLiteConnection.Close();
-            return val;
+            // The connection and the command are released even when the command fails.
+            using (SQLiteConnection sQLiteConnection = this.connection())
+            using (SQLiteCommand com = new SQLiteCommand(sQLiteConnection))
+            {
+                com.CommandText = sql;
+                // Returns the affected-row count. validarLicencia relies on this value to detect
+                // whether a key matched.
+                return com.ExecuteNonQuery();
+            }
         }
 
         /// <summary>
@@ -135,19 +135,19 @@ namespace BoleteraPrirenix.DBSQLite
         /// </summary>
         public int executeNonQuery(string sql, Dictionary<string, object> parametros)
         {
-            SQLiteConnection sQLiteConnection = new SQLiteConnection(this.connection());
-            SQLiteCommand com = new SQLiteCommand(sQLiteConnection);
-            com.CommandText = sql;
-            if (parametros != null)
+            using (SQLiteConnection sQLiteConnection = this.connection())
+            using (SQLiteCommand com = new SQLiteCommand(sQLiteConnection))
             {
-                foreach (KeyValuePair<string, object> parametro in parametros)
+                com.CommandText = sql;
+                if (parametros != null)
                 {
-                    com.Parameters.AddWithValue(parametro.Key, parametro.Value);
+                    foreach (KeyValuePair<string, object> parametro in parametros)
+                    {
+                        com.Parameters.AddWithValue(parametro.Key, parametro.Value);
+                    }
                 }
+                return com.ExecuteNonQuery();
             }
-            int val = com.ExecuteNonQuery();
-            sQLiteConnection.Close();
-            return val;
         }
 
         /// <summary>
@@ -179,7 +179,7 @@ namespace BoleteraPrirenix.DBSQLite
         /// </summary>
         public IEnumerable<TBBoletos> getData()
         {
-            SQLiteConnection connection = new SQLiteConnection(this.connection());
+            SQLiteConnection connection = this.connection();
             List<TBBoletos> tBBoletoses = new List<TBBoletos>();
             using (connection)
             {
@@ -218,7 +218,7 @@ namespace BoleteraPrirenix.DBSQLite
         /// </summary>
         public IEnumerable<TBBoletos> getData(string desde, string hasta)
         {
-            SQLiteConnection connection = new SQLiteConnection(this.connection());
+            SQLiteConnection connection = this.connection();
             List<TBBoletos> tBBoletoses = new List<TBBoletos>();
 
             // Both branches extend hasta to the end of its day. Example: "2024-01-05" becomes
@@ -273,7 +273,7 @@ namespace BoleteraPrirenix.DBSQLite
         /// </summary>
         public int getCountTickets()
         {
-            SQLiteConnection connection = new SQLiteConnection(this.connection());
+            SQLiteConnection connection = this.connection();
             int total = 0;
             using (connection)
             {
@@ -301,7 +301,7 @@ namespace BoleteraPrirenix.DBSQLite
         /// </summary>
         public int getCountTickets(string desde, string hasta)
         {
-            SQLiteConnection connection = new SQLiteConnection(this.connection());
+            SQLiteConnection connection = this.connection();
             int total = 0;
 
             if (desde == hasta)
@@ -342,7 +342,7 @@ namespace BoleteraPrirenix.DBSQLite
         /// </summary>
         public int getFolio()
         {
-            SQLiteConnection connection = new SQLiteConnection(this.connection());
+            SQLiteConnection connection = this.connection();
             int folio = 0;
             using (connection)
             {

@@ -18,7 +18,7 @@ namespace BoleteraPrirenix.DBSQLite.TBConfiguracion
             // Ensures the file and its defaults exist before reading, so the first call on a fresh
             // machine returns the seed values.
             bd.createTables();
-            SQLiteConnection connection = new SQLiteConnection(bd.connection());
+            SQLiteConnection connection = bd.connection();
             TBConfiguracion conf = new TBConfiguracion();
             using (connection)
             {
@@ -87,7 +87,7 @@ namespace BoleteraPrirenix.DBSQLite.TBConfiguracion
         public int obtPulsos()
         {
             int pulsos = 0;
-            SQLiteConnection connection = new SQLiteConnection(bd.connection());
+            SQLiteConnection connection = bd.connection();
             using (connection)
             {
                 using (SQLiteCommand command = new SQLiteCommand("SELECT * FROM configuracion WHERE idConfiguracion == 1", connection))
@@ -222,6 +222,10 @@ namespace BoleteraPrirenix.DBSQLite.TBConfiguracion
                 return true;
             }
             else if (campo == "usarServidorWeb")
+            {
+                return true;
+            }
+            else if (campo == "regMovPensiones")
             {
                 return true;
             }

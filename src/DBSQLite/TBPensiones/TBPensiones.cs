@@ -15,7 +15,7 @@ namespace BoleteraPrirenix.DBSQLite.TBPensiones
         /// </summary>
         public int contPensiones()
         {
-            SQLiteConnection connection = new SQLiteConnection(db.connection());
+            SQLiteConnection connection = db.connection();
             using (connection)
             {
                 using (SQLiteCommand command = new SQLiteCommand("SELECT * FROM pensiones", connection))
@@ -48,7 +48,7 @@ namespace BoleteraPrirenix.DBSQLite.TBPensiones
         /// </summary>
         public List<string> pensiones()
         {
-            SQLiteConnection connection = new SQLiteConnection(db.connection());
+            SQLiteConnection connection = db.connection();
             List<string> list = new List<string>();
             using (connection)
             {
@@ -96,7 +96,7 @@ namespace BoleteraPrirenix.DBSQLite.TBPensiones
         /// </summary>
         public bool validarPension(string pension)
         {
-            SQLiteConnection connection = new SQLiteConnection(db.connection());
+            SQLiteConnection connection = db.connection();
             using (connection)
             {
                 using (SQLiteCommand command = new SQLiteCommand("SELECT * FROM pensiones WHERE nombrePension = @pension COLLATE NOCASE", connection))
