@@ -1,6 +1,7 @@
 using System;
 using System.IO.Ports;
 using System.Linq;
+using System.Text.RegularExpressions;
 using System.Threading;
 using System.Threading.Tasks;
 using BoleteraPrirenix.DBSQLite;
@@ -39,7 +40,7 @@ namespace BoleteraPrirenix.Tests
         }
 
         /// <summary>Starts monitoring as iniciar does, with the printer answering its status requests.</summary>
-        private void startMonitor(bool takeTicket, bool statusPaper)
+        private void startMonitor(bool takeTicket, bool statusPaper, string ip = "")
         {
             thrPrinter = new Thread(() =>
             {
@@ -57,7 +58,7 @@ namespace BoleteraPrirenix.Tests
             });
             thrPrinter.Start();
             thrPLC = new Thread(() => monitor.initMonitor(plc.ProgramEnd, printer.ProgramEnd, "Prirenix", "Calle 1", "Leyenda", "B", "qr",
-                takeTicket, statusPaper, 0, false, false, "", 0, false, false, true));
+                takeTicket, statusPaper, 0, false, false, ip, 0, ip.Length > 0, false, true));
             thrPLC.Start();
         }
 
@@ -78,19 +79,32 @@ namespace BoleteraPrirenix.Tests
             Assert.Contains(ticket.boleto, printed);
             Assert.Equal("01" + "00042", ticket.boleto.Substring(13));
             Assert.Equal(pulsos + 1, mConf.obtPulsos());
+
+            // A short read is let go, and a press that carries data adds it under the legend.
+            plc.DeviceEnd.Write("OK");
+            Thread.Sleep(1000);
+            plc.DeviceEnd.Write("BOTON 0042");
+            Assert.Contains("Leyenda\n0042", printer.WaitFor("Folio 43 - B"));
+            Thread.Sleep(500);
+            Assert.Equal(2, Regex.Matches(plc.WaitFor(null, 0), "abrir").Count);
         }
 
         [Fact]
         public void WithoutPaperNothingIsPrintedStoredOrOpened()
         {
             paper = false;
-            startMonitor(false, true);
+            using (WebApi api = new WebApi(1))
+            {
+                startMonitor(false, true, api.Ip);
 
-            plc.DeviceEnd.Write("BOTON");
+                plc.DeviceEnd.Write("BOTON");
 
-            Assert.DoesNotContain("Folio", printer.WaitFor("Folio", 2500));
-            Assert.Equal("", plc.WaitFor(null, 100));
-            Assert.Null(db.getData());
+                Assert.DoesNotContain("Folio", printer.WaitFor("Folio", 2500));
+                Assert.Equal("", plc.WaitFor(null, 100));
+                Assert.Null(db.getData());
+                // With spaces validated, the free space is kept for a ticket that was not given.
+                Assert.Equal(1, (int)api.State["espaciosDisponibles"]);
+            }
         }
 
         [Fact]

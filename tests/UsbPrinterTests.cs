@@ -4,6 +4,7 @@ using System.Drawing;
 using System.Drawing.Imaging;
 using System.IO;
 using System.Linq;
+using System.Text.RegularExpressions;
 using System.Threading;
 using BoleteraPrirenix.DBSQLite;
 using BoleteraPrirenix.DBSQLite.TBConfiguracion;
@@ -56,7 +57,8 @@ namespace BoleteraPrirenix.Tests
 
             Boletera boletera = ticket(code);
             Directory.CreateDirectory("images");
-            new Bitmap(200, 80).Save("images/logo.png", ImageFormat.Png);
+            // The logo is drawn at the configured 200x80 whatever its own size.
+            new Bitmap(200, 400).Save("images/logo.png", ImageFormat.Png);
             boletera.rutaImagen = "images/logo.png";
             boletera.anchoImagen = 200;
             boletera.altoImagen = 80;
@@ -84,11 +86,18 @@ namespace BoleteraPrirenix.Tests
                 plc.DeviceEnd.Write("BOTON");
 
                 Assert.Contains("abrir", plc.WaitFor("abrir", 15000));
-                thrPLC.Abort();
                 TBBoletos stored = new DBBoletos().getData().Single();
                 Assert.Equal(1, stored.folio);
                 string page = pdfWith(stored.boleto);
                 Assert.Contains("Folio 1 - B", page);
+
+                // A short read is let go, and a press that carries data adds it to the footer.
+                plc.DeviceEnd.Write("OK");
+                Thread.Sleep(1000);
+                plc.DeviceEnd.Write("BOTON 0042");
+                for (int i = 0; i < 75 && Regex.Matches(plc.WaitFor(null, 0), "abrir").Count < 2; i++) Thread.Sleep(200);
+                thrPLC.Abort();
+                Assert.Contains("Folio 2 - B 0042", pdfWith("Folio 2 - B 0042"));
             }
         }
     }

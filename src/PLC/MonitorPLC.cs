@@ -41,8 +41,9 @@ namespace BoleteraPrirenix.PLC
         }
 
         /// <summary>
-        /// Runs forever on the calling thread and blocks it with Thread.Sleep; any exception,
-        /// including a read shorter than 5 characters, ends the loop silently.
+        /// Runs forever on the calling thread and blocks it with Thread.Sleep; a read that does not
+        /// start with "BOTON", however short, is discarded, and any exception ends the loop
+        /// silently.
         /// </summary>
         public async void initMonitor(SerialPort plcPort, SerialPort printerPort, string nombre, string direccion, string leyenda, string serie, string tipoCodigo, bool takeTicket, bool statusPaper, int tiempoEspera, bool activarSonido, bool usarSW, string ip, int tiempoSubir, bool validarEspacios, bool imprimirBoletoDosVeces, bool mostrarNumeroCodigo)
         {
@@ -57,17 +58,19 @@ namespace BoleteraPrirenix.PLC
                         // read.
                         System.Threading.Thread.Sleep(500);
                         var plcRead = plcPort.ReadExisting();
-                        if (plcRead.Substring(0, 5) == "BOTON")
+                        if (plcRead.StartsWith("BOTON", StringComparison.Ordinal))
                         {
                             if (validarEspacios)
                             {
                                 var resultEspacios = rEspacios.consultarEspacios(ip).Result;
                                 if (resultEspacios.espaciosDisponibles > 0)
                                 {
-                                    imprimirCOM(plcPort, printerPort, nombre, direccion, leyenda, serie, tipoCodigo, takeTicket, activarSonido, usarSW, ip, plcRead, tiempoSubir, statusPaper, imprimirBoletoDosVeces, mostrarNumeroCodigo);
-                                    // A space is subtracted only after the ticket path ran, even
-                                    // when printing was skipped for lack of paper.
-                                    rEspacios.restarEspacio(ip).Wait();
+                                    // A space is subtracted only when a ticket was given, not when
+                                    // printing was skipped for lack of paper.
+                                    if (imprimirCOM(plcPort, printerPort, nombre, direccion, leyenda, serie, tipoCodigo, takeTicket, activarSonido, usarSW, ip, plcRead, tiempoSubir, statusPaper, imprimirBoletoDosVeces, mostrarNumeroCodigo))
+                                    {
+                                        rEspacios.restarEspacio(ip).Wait();
+                                    }
                                 }
                                 else if (activarSonido)
                                 {
@@ -114,8 +117,10 @@ namespace BoleteraPrirenix.PLC
                     var resultEspacios = await rEspacios.consultarEspacios(ip);
                     if (resultEspacios.espaciosDisponibles > 0)
                     {
-                        imprimirCOM(plcPort, printerPort, nombre, direccion, leyenda, serie, tipoCodigo, takeTicket, activarSonido, usarSW, ip, "", tiempoSubir, statusPaper, imprimirBoletoDosVeces, mostrarNumeroCodigo);
-                        await rEspacios.restarEspacio(ip);
+                        if (imprimirCOM(plcPort, printerPort, nombre, direccion, leyenda, serie, tipoCodigo, takeTicket, activarSonido, usarSW, ip, "", tiempoSubir, statusPaper, imprimirBoletoDosVeces, mostrarNumeroCodigo))
+                        {
+                            await rEspacios.restarEspacio(ip);
+                        }
                     }
                     else if (activarSonido)
                     {
@@ -142,21 +147,24 @@ namespace BoleteraPrirenix.PLC
 
         /// <summary>
         /// When paper checking is on and the printer reports no paper, nothing is printed, stored
-        /// or opened.
+        /// or opened, and false is returned.
         /// </summary>
-        public void imprimirCOM(SerialPort plcPort, SerialPort printerPort, string nombre, string direccion, string leyenda, string serie, string tipoCodigo, bool takeTicket, bool activarSonido, bool usarSW, string ip, string plcRead, int tiempoSubir, bool statusPaper, bool imprimirBoletoDosVeces, bool mostrarNumeroCodigo)
+        public bool imprimirCOM(SerialPort plcPort, SerialPort printerPort, string nombre, string direccion, string leyenda, string serie, string tipoCodigo, bool takeTicket, bool activarSonido, bool usarSW, string ip, string plcRead, int tiempoSubir, bool statusPaper, bool imprimirBoletoDosVeces, bool mostrarNumeroCodigo)
         {
             if (statusPaper)
             {
                 if (printer.paperStatus(printerPort))
                 {
                     printTicket(plcPort, printerPort, nombre, direccion, leyenda, serie, tipoCodigo, takeTicket, activarSonido, usarSW, ip, plcRead, tiempoSubir, imprimirBoletoDosVeces, mostrarNumeroCodigo);
+                    return true;
                 }
+                return false;
             }
             else
             {
                 printTicket(plcPort, printerPort, nombre, direccion, leyenda, serie, tipoCodigo, takeTicket, activarSonido, usarSW, ip, plcRead, tiempoSubir, imprimirBoletoDosVeces, mostrarNumeroCodigo);
             }
+            return true;
         }
 
         private void printTicket(SerialPort plcPort, SerialPort printerPort, string nombre, string direccion, string leyenda, string serie,
@@ -220,7 +228,7 @@ namespace BoleteraPrirenix.PLC
                     {
                         System.Threading.Thread.Sleep(500);
                         var plcRead = plcPort.ReadExisting();
-                        if (plcRead.Substring(0, 5) == "BOTON")
+                        if (plcRead.StartsWith("BOTON", StringComparison.Ordinal))
                         {
                             if (boleteraUsb.validarEspacios)
                             {
@@ -295,15 +303,15 @@ namespace BoleteraPrirenix.PLC
             }
             var folio = obtFolio();
             boleteraUsb.codigo = getInfoCode(boleteraUsb.entrada, folio, boleteraUsb.serie);
-            // Controller messages of 8 characters or more add characters 6..15 to the footer;
-            // Substring(6, 10) needs at least 16 characters and throws otherwise.
+            // Controller messages of 8 characters or more add characters 6..15 (as many as there
+            // are) to the footer.
             if (plcRead.Length < 8)
             {
                 boleteraUsb.foot = "Folio " + folio + " - " + boleteraUsb.serie;
             }
             else
             {
-                boleteraUsb.foot = "Folio " + folio + " - " + boleteraUsb.serie + " " + plcRead.Substring(6, 10);
+                boleteraUsb.foot = "Folio " + folio + " - " + boleteraUsb.serie + " " + plcRead.Substring(6, Math.Min(10, plcRead.Length - 6));
             }
             printerUsb.imprimir(boleteraUsb);
             if (boleteraUsb.imprimirBoletoDosVeces)
@@ -312,9 +320,9 @@ namespace BoleteraPrirenix.PLC
             }
             if (boleteraUsb.usarServidorWeb)
             {
-                // Here the server call is awaited before the local insert, unlike the serial path
-                // where the local record comes first.
-                await rBoletos.agregarBoleto(boleteraUsb.ipServidor, boleteraUsb.codigo, boleteraUsb.serie, folio, boleteraUsb.entrada);
+                // As on the serial path, the server call is not waited for, so the next press
+                // cannot change boleteraUsb before this ticket is stored and the barrier opens.
+                rBoletos.agregarBoleto(boleteraUsb.ipServidor, boleteraUsb.codigo, boleteraUsb.serie, folio, boleteraUsb.entrada);
             }
             boletosDB.insertInfo(boleteraUsb.codigo, boleteraUsb.entrada.ToString("yyyy-MM-dd HH:mm:ss.sss"), folio);
             if (boleteraUsb.tiempoSubir > 0)

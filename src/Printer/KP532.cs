@@ -18,8 +18,8 @@ namespace BoleteraPrirenix.Printer
         DBSQLite.DBBoletos db = new DBSQLite.DBBoletos();
 
         /// <summary>
-        /// Fields set to the literal "no" are treated as empty. plcString adds a six-character
-        /// extract under the legend only when it is at least 8 characters long.
+        /// Fields set to the literal "no" are treated as empty. plcString adds characters 6..11 (as
+        /// many as there are) under the legend only when it is at least 8 characters long.
         /// </summary>
         public void imprimirBoleto(SerialPort portPrinter, string nombreEstacionamiento, string direccionEstacionamiento, string leyenda, string serie, int folio, string codigoUsar, DateTime dateTime, string codeInfo, string plcString, bool mostrarNumeroCodigo)
         {
@@ -77,9 +77,10 @@ namespace BoleteraPrirenix.Printer
                 //print number of codigo
                 if (mostrarNumeroCodigo)
                 {
-                    // Leaves tam set to this size for the folio line below and for later tickets.
                     cmd.tam[2] = 16;
                     con.writePort(portPrinter, cmd.tam);
+                    // tam goes back to its own size for the folio line below and later tickets.
+                    cmd.tam[2] = 0x11;
                     con.writePort(portPrinter, cmd.alineacion_centrada);
                     con.writePort(portPrinter, codeInfo);
                     con.writePort(portPrinter, cmd.salto);
@@ -108,15 +109,13 @@ namespace BoleteraPrirenix.Printer
                 con.writePort(portPrinter, cmd.fuente_b);
                 con.writePort(portPrinter, cmd.negrita);
 
-                // Substring(6, 6) needs at least 12 characters; a plcString of 8 to 11 characters
-                // throws here.
                 if (plcString.Length < 8)
                 {
                     con.writePort(portPrinter, leyenda);
                 }
                 else
                 {
-                    con.writePort(portPrinter, leyenda + "\n" + plcString.Substring(6, 6));
+                    con.writePort(portPrinter, leyenda + "\n" + plcString.Substring(6, Math.Min(6, plcString.Length - 6)));
                 }
 
                 con.writePort(portPrinter, cmd.salto);

@@ -65,11 +65,11 @@ namespace BoleteraPrirenix.Printer
             Font letra = new Font("consola", fontSize - 2, FontStyle.Regular);
             string entrada = $"Entrada Fecha: {imp.entrada.ToString("dd/MM/yyyy")} - Hora: {imp.entrada.ToString("HH:mm")}";
             Rectangle areaPaint = new Rectangle(0, 10, anchoPapel, fontSize + 2);
+            Image imgCode = null;
+            Image imgLogo = null;
 
             try
             {
-                Image imgCode = null;
-                Image imgLogo = null;
                 string code = imp.codigo;
 
                 if (imp.qrCode)
@@ -89,9 +89,8 @@ namespace BoleteraPrirenix.Printer
                 
                 if(imgLogo != null)
                 {
-                    // This uses the image's pixel height, not altoImagen, so the layout can
-                    // diverge from the scaled logo.
-                    areaPaint.Y += imgLogo.Height + 25;
+                    // The logo is drawn altoImagen high, whatever its own pixel height.
+                    areaPaint.Y += imp.altoImagen + 25;
                 }
 
                 if (imp.nombre.Length > 0)
@@ -156,13 +155,24 @@ namespace BoleteraPrirenix.Printer
                 areaPaint.Y += areaPaint.Height - 85;
                 areaPaint.Height = fontSize;
                 e.Graphics.DrawString(imp.foot, letra, Brushes.Black, areaPaint, format("center"));
-            } catch { }
+            } catch (Exception ex)
+            {
+                MessageBox.Show(ex.Message, "Error", MessageBoxButtons.OK, MessageBoxIcon.Error);
+            }
+            finally
+            {
+                // Releasing the logo also frees its file, so another logo can replace it.
+                imgCode?.Dispose();
+                imgLogo?.Dispose();
+                letraTitulo.Dispose();
+                letra.Dispose();
+            }
         }
 
         private int contarSaltosLinea(string data)
         {
-            // A CRLF pair counts as two breaks, so "a\r\nb" gives 3.
-            return data.Count(f => f == '\n' || f == '\r') + 1;
+            // A CRLF pair counts as one break, so "a\r\nb" gives 2.
+            return data.Count(f => f == '\n') + 1;
         }
 
         private StringFormat format(string aligment)
