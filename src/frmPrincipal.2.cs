@@ -47,10 +47,12 @@ namespace BoleteraPrirenix
                     }
                     pathImg = "images/logo" + f.Extension;
                     // File.Copy without the overwrite flag throws if the target exists, so an
-                    // older logo with the same extension is deleted first. A logo with a different
-                    // extension is left on disk.
+                    // older logo with the same extension is deleted first, after the preview lets
+                    // go of its file. A logo with a different extension is left on disk.
                     if (System.IO.File.Exists(pathImg)) //Checamos si el archivo que vamos a cargar ya existe
                     {
+                        pbLogo.Image?.Dispose();
+                        pbLogo.Image = null;
                         System.IO.File.Delete(pathImg);
                     }
                     System.IO.File.Copy(pathImg2, pathImg);
@@ -83,6 +85,7 @@ namespace BoleteraPrirenix
                 {
                     // "None" is stored as the path when there is no logo. Whatever reads
                     // "generalRutaImagen" has to treat it as "no image".
+                    pbLogo.Image?.Dispose();
                     pbLogo.Image = null;
                     pathImg = "None";
                     actualizarConfiguracion("generalRutaImagen", pathImg);
@@ -562,7 +565,7 @@ namespace BoleteraPrirenix
                 list = mPen.pensiones();
                 // The timestamp keeps file names unique per second, for example
                 // export20240510093015_pensiones.csv.
-                string currentdate = DateTime.Now.ToString("yyyyMMddhhmmss");
+                string currentdate = DateTime.Now.ToString("yyyyMMddHHmmss");
                 string newFolder = "export" + currentdate + "_pensiones.csv";
                 string csv = "pensiones,\n";
                 foreach (string a in list)
@@ -590,8 +593,8 @@ namespace BoleteraPrirenix
                             fs.Write(info, 0, info.Length);
                         }
                         File.Move(Path.GetFullPath(newFolder), newPath);
+                        showInformationMessage("Archivo CSV creado en: \n" + newPath);
                     }
-                    showInformationMessage("Archivo CSV creado en: \n" + newPath);
                 }
                 else
                 {
@@ -663,7 +666,7 @@ namespace BoleteraPrirenix
                 r.password = txtContrasena.Text;
                 List<TBPensionesServidor> list = new List<TBPensionesServidor>();
                 list = mPSer.obtPensiones(r);
-                string currentdate = DateTime.Now.ToString("yyyyMMddhhmmss");
+                string currentdate = DateTime.Now.ToString("yyyyMMddHHmmss");
                 string newFolder = "export" + currentdate + "_pensiones.csv";
                 string csv = "pensiones,estado,\n";
                 foreach (TBPensionesServidor a in list)
@@ -686,8 +689,8 @@ namespace BoleteraPrirenix
                             fs.Write(info, 0, info.Length);
                         }
                         File.Move(Path.GetFullPath(newFolder), newPath);
+                        showInformationMessage("Archivo CSV creado en: \n" + newPath);
                     }
-                    showInformationMessage("Archivo CSV creado en: \n" + newPath);
                 }
                 else
                 {
@@ -764,26 +767,33 @@ namespace BoleteraPrirenix
         }
 
         /// <summary>
-        /// async void: an exception from the server query after the await is not caught here.
+        /// async void: an exception from the server query after the await is caught here and shown.
         /// </summary>
         private async void chkValidarEspacios_CheckedChanged(object sender, EventArgs e)
         {
-            actualizarConfiguracion("validarEspacios", chkValidarEspacios.Checked == true ? "1" : "0");
-            if (chkValidarEspacios.Checked)
+            try
             {
-                // The query runs on a worker thread, and the labels are set after the await back
-                // on the UI thread.
-                var t = Task.Run(() => rEspacios.consultarEspacios(txtIpServidor.Text));
-                ModelEspacios m = await t;
-                lblTotalEspacios.Text = "Total: " + m.espacioTotal;
-                lblEspaciosDisponibles.Text = "Disponibles: " + m.espaciosDisponibles;
-                lblEspacionPrincipal.Text = "Disponibles: " + m.espaciosDisponibles;
+                actualizarConfiguracion("validarEspacios", chkValidarEspacios.Checked == true ? "1" : "0");
+                if (chkValidarEspacios.Checked)
+                {
+                    // The query runs on a worker thread, and the labels are set after the await
+                    // back on the UI thread.
+                    var t = Task.Run(() => rEspacios.consultarEspacios(txtIpServidor.Text));
+                    ModelEspacios m = await t;
+                    lblTotalEspacios.Text = "Total: " + m.espacioTotal;
+                    lblEspaciosDisponibles.Text = "Disponibles: " + m.espaciosDisponibles;
+                    lblEspacionPrincipal.Text = "Disponibles: " + m.espaciosDisponibles;
+                }
+                else
+                {
+                    lblTotalEspacios.Text = "Total: 0";
+                    lblEspaciosDisponibles.Text = "Disponibles: 0";
+                    lblEspacionPrincipal.Text = "Disponibles: 0";
+                }
             }
-            else
+            catch (Exception ex)
             {
-                lblTotalEspacios.Text = "Total: 0";
-                lblEspaciosDisponibles.Text = "Disponibles: 0";
-                lblEspacionPrincipal.Text = "Disponibles: 0";
+                showErrorMessage(ex.Message);
             }
         }
         private void btnBoletoVirtual_Click(object sender, EventArgs e)

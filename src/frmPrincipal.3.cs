@@ -124,16 +124,15 @@ namespace BoleteraPrirenix
                 // ready to try again.
                 if (monPLC == false)
                 {
-                    // A port is opened here only when no connection has been made yet; the start
-                    // branch below still checks connectionMadePLC and connectionMadePrinter, so a
-                    // port that fails to open ends in the error message instead of starting the
-                    // thread.
+                    // A port is connected here, as its Conectar button does, only when no
+                    // connection has been made yet; a port that fails to open throws to the catch
+                    // below instead of starting the thread.
                     if (connectionMadePLC == false)
                     {
-                        portPLC = comPort.connection(cmbPuertoCOMPLC.Text, int.Parse(cmbBaudratePLC.Text));
+                        conectarPLC();
                     }
                     if (connectionMadePrinter == false && rbImpresoraCOM.Checked) {
-                        portPrinter = comPort.connection(cmbPortCOMPrinter.Text, System.Convert.ToInt32(cmbBaudratePrinter.Text));
+                        conectarImpresora();
                     }
                     if (connectionMadePLC == true && connectionMadePrinter == true && rbImpresoraCOM.Checked)
                     {
@@ -156,27 +155,37 @@ namespace BoleteraPrirenix
                         {
                             leyenda = txtBoletoLeyenda.Text;
                         }
-                        lockControlls();
                         // Every form value is read here on the UI thread and captured by the
                         // lambda, so the monitor thread never touches the controls. The int.Parse
                         // and Convert.ToInt32 calls throw on non-numeric text and fall to the
-                        // catch, before any thread starts.
+                        // catch, before anything is locked or any thread starts.
+                        string nombre = txtBoletoNombre.Text;
+                        string tipoCodigo = (rbQRCode.Checked) ? "qr" : (rbBarcode.Checked) ? "barcode" : "no codigo";
+                        bool takeTicket = chkbTakeTicketMonitor.Checked;
+                        bool statusPaper = chkbStatusPaper.Checked;
+                        int tiempoEspera = int.Parse(txtTiempoImprimir.Text);
+                        bool activarSonido = chkbActivarSonido.Checked;
+                        int tiempoSubir = Convert.ToInt32(txtEspera.Text);
+                        bool validarEspacios = chkValidarEspacios.Checked;
+                        bool imprimirBoletoDosVeces = chbImprimirBoletoDosVeces.Checked;
+                        bool mostrarNumeroCodigo = chbMostrarNumeroCodigo.Checked;
+                        lockControlls();
                         thrPLC = new Thread(() => plc.initMonitor(portPLC, portPrinter,
-                                                                    txtBoletoNombre.Text,
+                                                                    nombre,
                                                                     direccionEstacionamiento,
                                                                     leyenda,
                                                                     serie,
-                                                                    (rbQRCode.Checked) ? "qr" : (rbBarcode.Checked) ? "barcode" : "no codigo",
-                                                                    chkbTakeTicketMonitor.Checked,
-                                                                    chkbStatusPaper.Checked,
-                                                                    int.Parse(txtTiempoImprimir.Text),
-                                                                    chkbActivarSonido.Checked,
+                                                                    tipoCodigo,
+                                                                    takeTicket,
+                                                                    statusPaper,
+                                                                    tiempoEspera,
+                                                                    activarSonido,
                                                                     (usarSW == 1) ? true : false,
                                                                     ip,
-                                                                    Convert.ToInt32(txtEspera.Text),
-                                                                    chkValidarEspacios.Checked,
-                                                                    chbImprimirBoletoDosVeces.Checked,
-                                                                    chbMostrarNumeroCodigo.Checked));
+                                                                    tiempoSubir,
+                                                                    validarEspacios,
+                                                                    imprimirBoletoDosVeces,
+                                                                    mostrarNumeroCodigo));
 
                         thrPLC.Start();
 
@@ -436,7 +445,7 @@ namespace BoleteraPrirenix
 
             // The MySQL store answers with a status string. "adentro" counts as already inside
             // only when the inside check is on; with the check off it is accepted like a valid
-            // pass. Any other string plays no sound and opens nothing.
+            // pass and opens the barrier. Any other string plays no sound and opens nothing.
             string validarPension = mPSer.revisarPension(pension, cServidor);
             if (validarPension == "valida")
             {
@@ -455,8 +464,7 @@ namespace BoleteraPrirenix
             }
             else if (validarPension == "adentro" && !chbValidarVehiculoAdentro.Checked)
             {
-                // An "adentro" result with the inside check off plays the access-granted sound but
-                // never calls activarRelevadores, so the barrier stays shut.
+                activarRelevadores();
                 if (chkbActivarSonido.Checked)
                 {
                     sonarPension(true, false);

@@ -240,10 +240,12 @@ namespace BoleteraPrirenix
                 cbBaudrateImpresora2.Text = conf.conexionImpresoraBaudrate;
                 //funcion para cargar las impresoras
                 impresoras(cbImpresoras);
-                // This picks the first installed printer before the saved name is applied, so the
-                // box starts with a value. If no printers are listed, this throws and the catch
-                // below skips the rest of the load.
-                cbImpresoras.SelectedIndex = 0;
+                // This picks the first installed printer, if there is one, before the saved name
+                // is applied, so the box starts with a value.
+                if (cbImpresoras.Items.Count > 0)
+                {
+                    cbImpresoras.SelectedIndex = 0;
+                }
                 cbImpresoras.Text = conf.generalImpresoraNombre;
                 txtTamPapel.Text = conf.generalTamPapel.ToString();
                 txtAnchoPapel.Text = conf.generalAnchoPapel.ToString();
@@ -504,13 +506,13 @@ namespace BoleteraPrirenix
                 { 
                     if (!connectionMadePLC)
                     {
-                        portPLC = comPort.connection(cmbPuertoCOMPLC.Text, int.Parse(cmbBaudratePLC.Text));
+                        conectarPLC();
                     }
-                    // A serial printer port is opened only for the COM printer type; a USB printer
-                    // prints through Windows and needs no port here.
+                    // A serial printer port is connected only for the COM printer type; a USB
+                    // printer prints through Windows and needs no port here.
                     if (!connectionMadePrinter && rbImpresoraCOM.Checked)
                     {
-                        portPrinter = comPort.connection(cmbPortCOMPrinter.Text, Convert.ToInt32(cmbBaudratePrinter.Text));
+                        conectarImpresora();
                     }
 
                     if (connectionMadePLC && connectionMadePrinter && rbImpresoraCOM.Checked)

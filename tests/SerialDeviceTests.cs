@@ -1,9 +1,12 @@
 using System;
+using System.IO;
 using System.IO.Ports;
 using System.Linq;
+using System.Reflection;
 using System.Text.RegularExpressions;
 using System.Threading;
 using System.Threading.Tasks;
+using System.Windows.Forms;
 using BoleteraPrirenix.DBSQLite;
 using BoleteraPrirenix.DBSQLite.TBConfiguracion;
 using BoleteraPrirenix.PLC;
@@ -119,6 +122,35 @@ namespace BoleteraPrirenix.Tests
             Assert.DoesNotContain("abrir", plc.WaitFor("abrir", 1500));
             ticketTaken = true;
             Assert.Contains("abrir", plc.WaitFor("abrir"));
+        }
+
+        [Fact] // job 9
+        public void TheVirtualButtonConnectsThePortsAndGivesATicketEachClick()
+        {
+            WindowsFormsSynchronizationContext.AutoInstall = false;
+            plc.ProgramEnd.Close();
+            printer.ProgramEnd.Close();
+            using (frmPrincipal form = new frmPrincipal())
+            {
+                T field<T>(string name) => (T)typeof(frmPrincipal).GetField(name, BindingFlags.NonPublic | BindingFlags.Instance).GetValue(form);
+                field<ComboBox>("cmbPuertoCOMPLC").Text = Path.GetFullPath("plc.program");
+                field<ComboBox>("cmbBaudratePLC").Text = "9600";
+                field<ComboBox>("cmbPortCOMPrinter").Text = Path.GetFullPath("printer.program");
+                field<ComboBox>("cmbBaudratePrinter").Text = "9600";
+                field<ComboBox>("cbmSerie").Text = "A";
+                MethodInfo click = typeof(frmPrincipal).GetMethod("btnImprimirVirtual_Click", BindingFlags.NonPublic | BindingFlags.Instance);
+                // On a background thread: an error message would wait there for its OK.
+                Thread clicks = new Thread(() =>
+                {
+                    click.Invoke(form, new object[] { null, EventArgs.Empty });
+                    click.Invoke(form, new object[] { null, EventArgs.Empty });
+                }) { IsBackground = true };
+                clicks.Start();
+
+                Assert.True(clicks.Join(15000));
+                Assert.Contains("Folio 2 - A", printer.WaitFor("Folio 2 - A"));
+                Assert.Equal(2, Regex.Matches(plc.WaitFor(null, 0), "abrir").Count);
+            }
         }
 
         [Fact] // job 13
