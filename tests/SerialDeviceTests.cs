@@ -26,6 +26,7 @@ namespace BoleteraPrirenix.Tests
         private Thread thrPrinter;
         private volatile bool paper = true;
         private volatile bool ticketTaken = true;
+        private volatile bool stopping = false;
 
         public SerialDeviceTests()
         {
@@ -34,11 +35,16 @@ namespace BoleteraPrirenix.Tests
             mConf.obtConfiguracion();
         }
 
+        /// <summary>
+        /// Closing the PLC's port ends the monitor loop, as any exception does: aborting a thread
+        /// inside Mono's serial calls can abort the whole runtime.
+        /// </summary>
         public void Dispose()
         {
-            thrPLC?.Abort();
-            thrPrinter?.Abort();
             plc.Dispose();
+            thrPLC?.Join(5000);
+            stopping = true;
+            thrPrinter?.Join();
             printer.Dispose();
         }
 
@@ -47,12 +53,15 @@ namespace BoleteraPrirenix.Tests
         {
             thrPrinter = new Thread(() =>
             {
-                while (true)
+                int answered = 0;
+                while (!stopping)
                 {
                     string text = printer.WaitFor("\u0010\u0004", 100);
                     int request = text.LastIndexOf("\u0010\u0004");
-                    if (request >= 0 && request + 2 < text.Length)
+                    // Each request is answered once, as the printer does.
+                    if (request >= answered && request + 2 < text.Length)
                     {
+                        answered = request + 3;
                         char status = text[request + 2];
                         if (status == '\u0004') printer.DeviceEnd.Write(new[] { (byte)(paper ? 18 : 114) }, 0, 1);
                         if (status == '\u0001' && ticketTaken) printer.DeviceEnd.Write(new byte[] { 146 }, 0, 1);

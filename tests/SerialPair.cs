@@ -36,11 +36,15 @@ namespace BoleteraPrirenix.Tests
             Stopwatch watch = Stopwatch.StartNew();
             do
             {
-                if (DeviceEnd.BytesToRead > 0) received.Append(DeviceEnd.ReadExisting());
-                if (text != null && received.ToString().Contains(text)) break;
+                // A test and its device's responder thread may both read: one at a time.
+                lock (received)
+                {
+                    if (DeviceEnd.BytesToRead > 0) received.Append(DeviceEnd.ReadExisting());
+                    if (text != null && received.ToString().Contains(text)) break;
+                }
                 Thread.Sleep(20);
             } while (watch.ElapsedMilliseconds < timeoutMs);
-            return received.ToString();
+            lock (received) return received.ToString();
         }
 
         public void Dispose()

@@ -96,7 +96,9 @@ namespace BoleteraPrirenix.Tests
                 Thread.Sleep(1000);
                 plc.DeviceEnd.Write("BOTON 0042");
                 for (int i = 0; i < 75 && Regex.Matches(plc.WaitFor(null, 0), "abrir").Count < 2; i++) Thread.Sleep(200);
-                thrPLC.Abort();
+                // Closing the port ends the loop, without aborting the thread inside a serial call.
+                plc.ProgramEnd.Close();
+                thrPLC.Join();
                 Assert.Contains("Folio 2 - B 0042", pdfWith("Folio 2 - B 0042"));
             }
         }
