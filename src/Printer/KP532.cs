@@ -77,10 +77,11 @@ namespace BoleteraPrirenix.Printer
                 //print number of codigo
                 if (mostrarNumeroCodigo)
                 {
+                    // tam goes back to its own size for the folio line below and later tickets.
+                    byte tamFolio = cmd.tam[2];
                     cmd.tam[2] = 16;
                     con.writePort(portPrinter, cmd.tam);
-                    // tam goes back to its own size for the folio line below and later tickets.
-                    cmd.tam[2] = 0x11;
+                    cmd.tam[2] = tamFolio;
                     con.writePort(portPrinter, cmd.alineacion_centrada);
                     con.writePort(portPrinter, codeInfo);
                     con.writePort(portPrinter, cmd.salto);
