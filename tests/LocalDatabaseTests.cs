@@ -34,8 +34,8 @@ namespace BoleteraPrirenix.Tests
         /// <summary>How many of this process's open files are this test's boletos.db.</summary>
         private static int openDatabaseFiles()
         {
-            Process ls = Process.Start(new ProcessStartInfo("ls", "-l /proc/" + Process.GetCurrentProcess().Id + "/fd") { RedirectStandardOutput = true, UseShellExecute = false });
-            return Regex.Matches(ls.StandardOutput.ReadToEnd(), Regex.Escape(Path.GetFullPath("boletos.db")) + "$", RegexOptions.Multiline).Count;
+            using (Process ls = Process.Start(new ProcessStartInfo("ls", "-l /proc/" + Process.GetCurrentProcess().Id + "/fd") { RedirectStandardOutput = true, UseShellExecute = false }))
+                return Regex.Matches(ls.StandardOutput.ReadToEnd(), Regex.Escape(Path.GetFullPath("boletos.db")) + "$", RegexOptions.Multiline).Count;
         }
 
         [Fact] // jobs 1 and 12
