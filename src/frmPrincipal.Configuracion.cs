@@ -35,9 +35,9 @@ namespace BoleteraPrirenix
             {
                 if (ofdCargarLogo.ShowDialog() == DialogResult.OK)
                 {
-                    string pathImg2 = ofdCargarLogo.FileName;
+                    string pathImgOrigen = ofdCargarLogo.FileName;
 
-                    FileInfo f = new FileInfo(pathImg2);
+                    FileInfo f = new FileInfo(pathImgOrigen);
 
                     // The relative "images" path resolves against the process working directory,
                     // not the executable folder.
@@ -55,7 +55,7 @@ namespace BoleteraPrirenix
                         pbLogo.Image = null;
                         System.IO.File.Delete(pathImg);
                     }
-                    System.IO.File.Copy(pathImg2, pathImg);
+                    System.IO.File.Copy(pathImgOrigen, pathImg);
 
                     Thread.Sleep(1000);
 
@@ -367,7 +367,6 @@ namespace BoleteraPrirenix
         {
             try
             {
-                Dictionary<string, string> fileData = new Dictionary<string, string>();
                 string desde = "";
                 string hasta = "";
                 if (this.dtpDesde.Value > this.dtpHasta.Value)
@@ -382,7 +381,7 @@ namespace BoleteraPrirenix
                 }
                 // exportCSV returns null when there is no database. Otherwise it returns a file
                 // that already exists at "ruta", named "nombre".
-                fileData = this.plc.exportCSV(desde, hasta);
+                Dictionary<string, string> fileData = this.plc.exportCSV(desde, hasta);
                 if (fileData != null)
                 {
                     FolderBrowserDialog fbd = new FolderBrowserDialog();
@@ -561,12 +560,11 @@ namespace BoleteraPrirenix
         {
             try
             {
-                List<string> list = new List<string>();
-                list = mPen.pensiones();
+                List<string> list = mPen.pensiones();
                 // The timestamp keeps file names unique per second, for example
                 // export20240510093015_pensiones.csv.
                 string currentdate = DateTime.Now.ToString("yyyyMMddHHmmss");
-                string newFolder = "export" + currentdate + "_pensiones.csv";
+                string nombreArchivo = "export" + currentdate + "_pensiones.csv";
                 string csv = "pensiones,\n";
                 foreach (string a in list)
                 {
@@ -581,18 +579,18 @@ namespace BoleteraPrirenix
                     string newPath = "";
                     if (fbd.ShowDialog() == DialogResult.OK)
                     {
-                        newPath = fbd.SelectedPath + "\\" + newFolder;
+                        newPath = fbd.SelectedPath + "\\" + nombreArchivo;
                         // The file is first written in the working directory under its bare name
                         // and then moved to the chosen folder, so the working directory must be
                         // writable.
-                        using (var fs = File.Create(newFolder))
+                        using (var fs = File.Create(nombreArchivo))
                         {
                             // GetBytes never emits the byte-order mark even with the BOM flag set,
                             // so the file starts directly with the header.
                             byte[] info = new UTF8Encoding(true).GetBytes(csv);
                             fs.Write(info, 0, info.Length);
                         }
-                        File.Move(Path.GetFullPath(newFolder), newPath);
+                        File.Move(Path.GetFullPath(nombreArchivo), newPath);
                         showInformationMessage("Archivo CSV creado en: \n" + newPath);
                     }
                 }
@@ -664,10 +662,9 @@ namespace BoleteraPrirenix
                 r.portServidor = txtPuertoServidor.Text;
                 r.username = txtUsuario.Text;
                 r.password = txtContrasena.Text;
-                List<TBPensionesServidor> list = new List<TBPensionesServidor>();
-                list = mPSer.obtPensiones(r);
+                List<TBPensionesServidor> list = mPSer.obtPensiones(r);
                 string currentdate = DateTime.Now.ToString("yyyyMMddHHmmss");
-                string newFolder = "export" + currentdate + "_pensiones.csv";
+                string nombreArchivo = "export" + currentdate + "_pensiones.csv";
                 string csv = "pensiones,estado,\n";
                 foreach (TBPensionesServidor a in list)
                 {
@@ -682,13 +679,13 @@ namespace BoleteraPrirenix
                     string newPath = "";
                     if (fbd.ShowDialog() == DialogResult.OK)
                     {
-                        newPath = fbd.SelectedPath + "\\" + newFolder;
-                        using (var fs = File.Create(newFolder))
+                        newPath = fbd.SelectedPath + "\\" + nombreArchivo;
+                        using (var fs = File.Create(nombreArchivo))
                         {
                             byte[] info = new UTF8Encoding(true).GetBytes(csv);
                             fs.Write(info, 0, info.Length);
                         }
-                        File.Move(Path.GetFullPath(newFolder), newPath);
+                        File.Move(Path.GetFullPath(nombreArchivo), newPath);
                         showInformationMessage("Archivo CSV creado en: \n" + newPath);
                     }
                 }
@@ -778,8 +775,7 @@ namespace BoleteraPrirenix
                 {
                     // The query runs on a worker thread, and the labels are set after the await
                     // back on the UI thread.
-                    var t = Task.Run(() => rEspacios.consultarEspacios(txtIpServidor.Text));
-                    ModelEspacios m = await t;
+                    ModelEspacios m = await Task.Run(() => rEspacios.consultarEspacios(txtIpServidor.Text));
                     lblTotalEspacios.Text = "Total: " + m.espacioTotal;
                     lblEspaciosDisponibles.Text = "Disponibles: " + m.espaciosDisponibles;
                     lblEspacionPrincipal.Text = "Disponibles: " + m.espaciosDisponibles;
@@ -954,14 +950,14 @@ namespace BoleteraPrirenix
                         b.serie = this.cbmSerie.Text;
                         b.tiempoEspera = int.Parse(this.txtTiempoImprimir.Text);
                         b.entrada = today;
-                        b.qrCode = this.rbQRCode.Checked ? true : false;
+                        b.qrCode = this.rbQRCode.Checked;
                         // The sample ticket uses folio 1 and the current time, so previews show a
                         // realistic code without consuming a real folio.
                         b.codigo = plc.getInfoCode(today, 1, this.cbmSerie.Text);
                         b.foot = "Folio 1 - A";
                         // The web server is used only when both the web-server pension mode and
                         // the "use web server" box are selected. Otherwise the IP is left empty.
-                        b.usarServidorWeb = rbServidorWeb.Checked && chbUsarServidorWeb.Checked ? true : false;
+                        b.usarServidorWeb = rbServidorWeb.Checked && chbUsarServidorWeb.Checked;
                         b.ipServidor = b.usarServidorWeb ? txtIpServidor.Text : "";
                         b.tiempoSubir = int.Parse(txtEspera.Text);
                         b.validarEspacios = chkValidarEspacios.Checked;
@@ -991,8 +987,8 @@ namespace BoleteraPrirenix
         /// </summary>
         private bool processExists(int pid)
         {
-            Process[] pname = Process.GetProcesses();
-            foreach (Process item in pname)
+            Process[] procesos = Process.GetProcesses();
+            foreach (Process item in procesos)
             {
                 if (item.Id == pid)
                 {
@@ -1005,7 +1001,7 @@ namespace BoleteraPrirenix
         /// Disables every configuration input. It calls bloquearAlgunosElementos as well, so the
         /// controls handled there are locked too.
         /// </summary>
-        private void lockControlls()
+        private void lockControls()
         {
             cmbPuertoCOMPLC.Enabled = false;
             cmbBaudratePLC.Enabled = false;

@@ -19,7 +19,7 @@ namespace BoleteraPrirenix
 {
     public partial class frmPrincipal : Form
     {
-        private void unlockControlls()
+        private void unlockControls()
         {
             cmbPuertoCOMPLC.Enabled = true;
             cmbBaudratePLC.Enabled = true;
@@ -139,8 +139,8 @@ namespace BoleteraPrirenix
                         // The web server is used only when the web store is selected and also
                         // enabled by its checkbox; otherwise the monitor receives an empty
                         // address.
-                        int usarSW = (rbServidorWeb.Checked && chbUsarServidorWeb.Checked) ? 1 : 0;
-                        string ip = (usarSW == 1) ? txtIpServidor.Text : "";
+                        bool usarServidorWeb = rbServidorWeb.Checked && chbUsarServidorWeb.Checked;
+                        string ip = usarServidorWeb ? txtIpServidor.Text : "";
                         
                         // Empty address and legend fields are sent as the literal "no" rather than
                         // an empty string, so the monitor gets a marker value for a blank field.
@@ -169,7 +169,7 @@ namespace BoleteraPrirenix
                         bool validarEspacios = chkValidarEspacios.Checked;
                         bool imprimirBoletoDosVeces = chbImprimirBoletoDosVeces.Checked;
                         bool mostrarNumeroCodigo = chbMostrarNumeroCodigo.Checked;
-                        lockControlls();
+                        lockControls();
                         thrPLC = new Thread(() => plc.initMonitor(portPLC, portPrinter,
                                                                     nombre,
                                                                     direccionEstacionamiento,
@@ -180,7 +180,7 @@ namespace BoleteraPrirenix
                                                                     statusPaper,
                                                                     tiempoEspera,
                                                                     activarSonido,
-                                                                    (usarSW == 1) ? true : false,
+                                                                    usarServidorWeb,
                                                                     ip,
                                                                     tiempoSubir,
                                                                     validarEspacios,
@@ -203,14 +203,13 @@ namespace BoleteraPrirenix
                     else if (connectionMadePLC == true && cbImpresoras.Text.Length > 0 && rbImpresoraUSB.Checked)
                     {
 
-                        Printer.Boletera boleteraUSB = new Printer.Boletera();
                         // validarCamposImpresoraUSB returns null when the fields are invalid;
                         // nothing is locked or started in that case, and no message is shown here.
-                        boleteraUSB = validarCamposImpresoraUSB(false);
+                        Printer.Boletera boleteraUSB = validarCamposImpresoraUSB(false);
 
                         if (boleteraUSB != null)
                         {
-                            lockControlls();
+                            lockControls();
 
                             thrPLC = new Thread(() => plc.initMonitor(portPLC, boleteraUSB));
 
@@ -237,7 +236,7 @@ namespace BoleteraPrirenix
                     // The controls are unlocked and monPLC cleared before the thread is stopped,
                     // so a failure while stopping still leaves the form in the stopped state and
                     // the button reading "Iniciar".
-                    unlockControlls();
+                    unlockControls();
                     btnIniciar.Text = "Iniciar";
                     btnIniciar.ForeColor = Color.Green;
                     monPLC = false;
@@ -264,8 +263,8 @@ namespace BoleteraPrirenix
 
         void iniciarMonitorEspaciosDisponibles()
         {
-            // The interval is in milliseconds: 3000 is 3 seconds. The minutes form in the existing
-            // comment, 1000 * (60 * 1), gives 60000, one minute.
+            // The interval is in milliseconds: 3000 is 3 seconds, and 1000 * (60 * 1) would be one
+            // minute.
             timerMostrarEspacios.Interval = 3000; //tambien funcion asi --> 1000 * (60 * 1) --> en minutos
             // Removing the handler before adding it keeps a single subscription, so repeated start
             // and stop cycles don't make each tick fire the handler twice or more.
@@ -446,8 +445,8 @@ namespace BoleteraPrirenix
             // The MySQL store answers with a status string. "adentro" counts as already inside
             // only when the inside check is on; with the check off it is accepted like a valid
             // pass and opens the barrier. Any other string plays no sound and opens nothing.
-            string validarPension = mPSer.revisarPension(pension, cServidor);
-            if (validarPension == "valida")
+            string estadoPension = mPSer.revisarPension(pension, cServidor);
+            if (estadoPension == "valida")
             {
                 activarRelevadores();
                 if (chkbActivarSonido.Checked)
@@ -455,14 +454,14 @@ namespace BoleteraPrirenix
                     sonarPension(true, false);
                 }
             }
-            else if (validarPension == "adentro" && chbValidarVehiculoAdentro.Checked)
+            else if (estadoPension == "adentro" && chbValidarVehiculoAdentro.Checked)
             {
                 if (chkbActivarSonido.Checked)
                 {
                     sonarPension(false, true);
                 }
             }
-            else if (validarPension == "adentro" && !chbValidarVehiculoAdentro.Checked)
+            else if (estadoPension == "adentro" && !chbValidarVehiculoAdentro.Checked)
             {
                 activarRelevadores();
                 if (chkbActivarSonido.Checked)
@@ -470,7 +469,7 @@ namespace BoleteraPrirenix
                     sonarPension(true, false);
                 }
             }
-            else if (validarPension == "no valido")
+            else if (estadoPension == "no valido")
             {
                 if (chkbActivarSonido.Checked)
                 {
@@ -492,8 +491,7 @@ namespace BoleteraPrirenix
                 cServidor.validarVehiculoAdentro = chbValidarVehiculoAdentro.Checked;
 
                 DBJson.RequestPensionJson rPension = new DBJson.RequestPensionJson();
-                DBJson.ModelRequestPension mrPension = new DBJson.ModelRequestPension();
-                mrPension = await rPension.getData(txtIpServidor.Text, pension);
+                DBJson.ModelRequestPension mrPension = await rPension.getData(txtIpServidor.Text, pension);
 
                 // When the status is not "ok" the method does nothing, not even the denied sound.
                 if(mrPension.status == "ok")
@@ -672,11 +670,10 @@ namespace BoleteraPrirenix
                     {
                         //obtener json con newtonsoft
                         DBJson.PensionesJson pJson = new DBJson.PensionesJson();
-                        DBJson.ModelPensiones mPensiones = new DBJson.ModelPensiones();
 
                         archivo = openFileDialog.FileName;
 
-                        mPensiones = pJson.getData(archivo);
+                        DBJson.ModelPensiones mPensiones = pJson.getData(archivo);
 
                         // Any value for donde other than "local" or "servidor" reads the file and
                         // stores nothing.

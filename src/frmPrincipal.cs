@@ -519,8 +519,8 @@ namespace BoleteraPrirenix
                     {
                         // The server address is passed on only when the web server option is both
                         // chosen and enabled; otherwise an empty string is sent.
-                        bool vend = rbServidorWeb.Checked && chbUsarServidorWeb.Checked ? true : false;
-                        string ipServer = vend == true ? txtIpServidor.Text : "";
+                        bool usarServidorWeb = rbServidorWeb.Checked && chbUsarServidorWeb.Checked;
+                        string ipServer = usarServidorWeb ? txtIpServidor.Text : "";
                         
                         // "no" is the marker the printer code receives for an empty field, in
                         // place of an empty string.
@@ -537,8 +537,8 @@ namespace BoleteraPrirenix
                             leyenda = txtBoletoLeyenda.Text;
                         }
                         ///METODO PARA INICIAR EL MONITOREO DEL VIRTUAL
-                        plc.initMonitorVirtual(portPLC, portPrinter, txtBoletoNombre.Text.ToString(), direccion, leyenda, serie,
-                            (rbQRCode.Checked == true) ? "qr" : (rbBarcode.Checked == true) ?  "barcode" : "no codigo", chkbTakeTicketMonitor.Checked, chkbStatusPaper.Checked, int.Parse(txtTiempoImprimir.Text), chkbActivarSonido.Checked, vend, ipServer, int.Parse(txtEspera.Text), chkValidarEspacios.Checked, chbImprimirBoletoDosVeces.Checked, chbMostrarNumeroCodigo.Checked);
+                        plc.initMonitorVirtual(portPLC, portPrinter, txtBoletoNombre.Text, direccion, leyenda, serie,
+                            (rbQRCode.Checked == true) ? "qr" : (rbBarcode.Checked == true) ?  "barcode" : "no codigo", chkbTakeTicketMonitor.Checked, chkbStatusPaper.Checked, int.Parse(txtTiempoImprimir.Text), chkbActivarSonido.Checked, usarServidorWeb, ipServer, int.Parse(txtEspera.Text), chkValidarEspacios.Checked, chbImprimirBoletoDosVeces.Checked, chbMostrarNumeroCodigo.Checked);
                         // Space monitoring starts only after the ticket monitor has been started.
                         if (chkValidarEspacios.Checked)
                         {
@@ -547,10 +547,9 @@ namespace BoleteraPrirenix
                     }
                     else if(connectionMadePLC && cbImpresoras.Text.Length > 0 && rbImpresoraUSB.Checked)
                     {
-                        Boletera boletera = new Boletera();
                         // validarCamposImpresoraUSB returns null when the USB fields are not
                         // usable, and monitoring is then not started.
-                        boletera = validarCamposImpresoraUSB(false);
+                        Boletera boletera = validarCamposImpresoraUSB(false);
                         if(boletera != null)
                         {
                             ///METODO PARA INICIAR EL MONITOREO DEL VIRTUAL
@@ -802,7 +801,7 @@ namespace BoleteraPrirenix
                         DateTime actualDate = DateTime.Now;
                         // The test ticket uses series "A", number 1 and the code built for the
                         // current time, and is labelled as a button press.
-                        printer.imprimirBoleto(portPrinter, txtBoletoNombre.Text.ToString(), direccion, leyenda, "A", 1, (rbQRCode.Checked == true) ? "qr" : (rbBarcode.Checked == true) ? "barcode" : "no codigo", actualDate, plc.getInfoCode(actualDate, 1, "00"), "BOTON", chbMostrarNumeroCodigo.Checked);
+                        printer.imprimirBoleto(portPrinter, txtBoletoNombre.Text, direccion, leyenda, "A", 1, (rbQRCode.Checked == true) ? "qr" : (rbBarcode.Checked == true) ? "barcode" : "no codigo", actualDate, plc.getInfoCode(actualDate, 1, "00"), "BOTON", chbMostrarNumeroCodigo.Checked);
                     }
                     else
                     {
