@@ -384,7 +384,7 @@ namespace BoleteraPrirenix
                 txtUsuario.Text = conf.servidorUsuario;
                 txtContrasena.Text = conf.servidorContrasena;
 
-                chbValidarVehiculoAdentro.Checked = conf.validarVahiculoAdentro;
+                chbValidarVehiculoAdentro.Checked = conf.validarVehiculoAdentro;
                 //RECUPERAR LOS VALORES DEL TIPO DE PENSIÓNES CONFIGURADO (LOCAL o SERVIDOR)
                 if (conf.generalTipoPension == "local")
                 {

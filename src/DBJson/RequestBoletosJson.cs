@@ -35,11 +35,11 @@ namespace BoleteraPrirenix.DBJson
 
             string responseString = await response.Content.ReadAsStringAsync();
 
-            // An empty or non-JSON reply leaves espacios null or throws, and HTTP error codes are
+            // An empty or non-JSON reply leaves model null or throws, and HTTP error codes are
             // not checked first.
-            ModelRequestBoleto espacios = JsonConvert.DeserializeObject<ModelRequestBoleto>(responseString);
+            ModelRequestBoleto model = JsonConvert.DeserializeObject<ModelRequestBoleto>(responseString);
 
-            if (espacios.status == "ok")
+            if (model.status == "ok")
             {
                 return true;
             }

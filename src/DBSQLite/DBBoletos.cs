@@ -119,8 +119,8 @@ namespace BoleteraPrirenix.DBSQLite
         public int executeNonQuery(string sql)
         {
             // The connection and the command are released even when the command fails.
-            using (SQLiteConnection sQLiteConnection = this.connection())
-            using (SQLiteCommand com = new SQLiteCommand(sQLiteConnection))
+            using (SQLiteConnection connection = this.connection())
+            using (SQLiteCommand com = new SQLiteCommand(connection))
             {
                 com.CommandText = sql;
                 // Returns the affected-row count. validarLicencia relies on this value to detect
@@ -135,8 +135,8 @@ namespace BoleteraPrirenix.DBSQLite
         /// </summary>
         public int executeNonQuery(string sql, Dictionary<string, object> parametros)
         {
-            using (SQLiteConnection sQLiteConnection = this.connection())
-            using (SQLiteCommand com = new SQLiteCommand(sQLiteConnection))
+            using (SQLiteConnection connection = this.connection())
+            using (SQLiteCommand com = new SQLiteCommand(connection))
             {
                 com.CommandText = sql;
                 if (parametros != null)
@@ -180,7 +180,7 @@ namespace BoleteraPrirenix.DBSQLite
         public IEnumerable<TBBoletos> getData()
         {
             SQLiteConnection connection = this.connection();
-            List<TBBoletos> tBBoletoses = new List<TBBoletos>();
+            List<TBBoletos> boletos = new List<TBBoletos>();
             using (connection)
             {
                 using (SQLiteCommand command = new SQLiteCommand("SELECT * FROM boletos", connection))
@@ -191,7 +191,7 @@ namespace BoleteraPrirenix.DBSQLite
                         {
                             while (reader.Read())
                             {
-                                tBBoletoses.Add(new TBBoletos()
+                                boletos.Add(new TBBoletos()
                                 {
                                     id = Convert.ToInt32(reader["id"].ToString()),
                                     boleto = reader["idBoleto"].ToString(),
@@ -209,7 +209,7 @@ namespace BoleteraPrirenix.DBSQLite
                 }
                 connection.Close();
             }
-            return tBBoletoses;
+            return boletos;
         }
 
         /// <summary>
@@ -219,7 +219,7 @@ namespace BoleteraPrirenix.DBSQLite
         public IEnumerable<TBBoletos> getData(string desde, string hasta)
         {
             SQLiteConnection connection = this.connection();
-            List<TBBoletos> tBBoletoses = new List<TBBoletos>();
+            List<TBBoletos> boletos = new List<TBBoletos>();
 
             // Both branches extend hasta to the end of its day. Example: "2024-01-05" becomes
             // "2024-01-05 23:59:59". When the dates differ, desde stays bare, and a bare date
@@ -246,7 +246,7 @@ namespace BoleteraPrirenix.DBSQLite
                         {
                             while (reader.Read())
                             {
-                                tBBoletoses.Add(new TBBoletos()
+                                boletos.Add(new TBBoletos()
                                 {
                                     id = Convert.ToInt32(reader["id"].ToString()),
                                     boleto = reader["idBoleto"].ToString(),
@@ -265,7 +265,7 @@ namespace BoleteraPrirenix.DBSQLite
                 }
                 connection.Close();
             }
-            return tBBoletoses;
+            return boletos;
         }
 
         /// <summary>

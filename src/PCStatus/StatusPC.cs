@@ -49,30 +49,30 @@ namespace BoleteraPrirenix.PCStatus
         public string getSystemInfo()
         {
             string temperature = "";
-            Computer _computer = new Computer();
+            Computer computer = new Computer();
             // CPUEnabled is set after Open; the Accept pass then refreshes readings for the CPU
             // hardware.
-            _computer.Open();
-            _computer.CPUEnabled = true;
-            _computer.Accept(this);
-            for (int d = 0; d < _computer.Hardware.Length; d++)
+            computer.Open();
+            computer.CPUEnabled = true;
+            computer.Accept(this);
+            for (int d = 0; d < computer.Hardware.Length; d++)
             {
-                if (_computer.Hardware[d].HardwareType == HardwareType.CPU)
+                if (computer.Hardware[d].HardwareType == HardwareType.CPU)
                 {
-                    for (int i = 0; i < _computer.Hardware[d].Sensors.Length; i++)
+                    for (int i = 0; i < computer.Hardware[d].Sensors.Length; i++)
                     {
-                        if (_computer.Hardware[d].Sensors[i].SensorType == SensorType.Temperature)
+                        if (computer.Hardware[d].Sensors[i].SensorType == SensorType.Temperature)
                         {
                             // Sensor values can be null, which prints as an empty value before "
                             // C".
-                            temperature += "   > " + _computer.Hardware[d].Sensors[i].Name + ": " + _computer.Hardware[d].Sensors[i].Value.ToString() + " C" + "\n";
+                            temperature += "   > " + computer.Hardware[d].Sensors[i].Name + ": " + computer.Hardware[d].Sensors[i].Value.ToString() + " C" + "\n";
                         }
                     }
                     // Only the first CPU found is reported.
                     break;
                 }
             }
-            _computer.Close();
+            computer.Close();
             return temperature;
         }
     }

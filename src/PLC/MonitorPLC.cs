@@ -349,10 +349,10 @@ namespace BoleteraPrirenix.PLC
                 if (Directory.Exists("audios"))
                 {
                     string path = "audios/";
-                    var horas_ = int.Parse(entrada.ToString("hh"));
-                    var minutos_ = int.Parse(entrada.ToString("mm"));
+                    var horas = int.Parse(entrada.ToString("hh"));
+                    var minutos = int.Parse(entrada.ToString("mm"));
                     SoundPlayer sound_Bienvenida = new SoundPlayer(path + "bienvenida.wav");
-                    SoundPlayer sound_horas = new SoundPlayer(path + horas_ + ".wav");
+                    SoundPlayer sound_horas = new SoundPlayer(path + horas + ".wav");
                     SoundPlayer sound_tiempo = new SoundPlayer(path + entrada.ToString("tt").Replace(".", "").Replace(" ", "") + ".wav");
 
                     SoundPlayer sound_minutos = null;
@@ -360,45 +360,45 @@ namespace BoleteraPrirenix.PLC
                     // Minutes 0 and 1..20 are spoken from single files; 0 plays no minute file at
                     // all. 21..59 split into a tens file and a units file except exact 30, 40 and
                     // 50.
-                    if (minutos_ > 0 && minutos_ <= 20)
+                    if (minutos > 0 && minutos <= 20)
                     {
-                        sound_minutos = new SoundPlayer(path + minutos_ + ".wav");
+                        sound_minutos = new SoundPlayer(path + minutos + ".wav");
                     }
-                    else if (minutos_ > 20 && minutos_ < 30)
+                    else if (minutos > 20 && minutos < 30)
                     {
                         sound_20o30o40o50 = new SoundPlayer(path + "20y.wav");
-                        minutos_ = minutos_ - 20;
-                        sound_minutos = new SoundPlayer(path + minutos_ + ".wav");
+                        minutos = minutos - 20;
+                        sound_minutos = new SoundPlayer(path + minutos + ".wav");
                     }
-                    else if (minutos_ == 30)
+                    else if (minutos == 30)
                     {
-                        sound_minutos = new SoundPlayer(path + minutos_ + ".wav");
+                        sound_minutos = new SoundPlayer(path + minutos + ".wav");
                     }
-                    else if (minutos_ > 30 && minutos_ < 40)
+                    else if (minutos > 30 && minutos < 40)
                     {
                         sound_20o30o40o50 = new SoundPlayer(path + "30y.wav");
-                        minutos_ = minutos_ - 30;
-                        sound_minutos = new SoundPlayer(path + minutos_ + ".wav");
+                        minutos = minutos - 30;
+                        sound_minutos = new SoundPlayer(path + minutos + ".wav");
                     }
-                    else if (minutos_ == 40)
+                    else if (minutos == 40)
                     {
-                        sound_minutos = new SoundPlayer(path + minutos_ + ".wav");
+                        sound_minutos = new SoundPlayer(path + minutos + ".wav");
                     }
-                    else if (minutos_ > 40 && minutos_ < 50)
+                    else if (minutos > 40 && minutos < 50)
                     {
                         sound_20o30o40o50 = new SoundPlayer(path + "40y.wav");
-                        minutos_ = minutos_ - 40;
-                        sound_minutos = new SoundPlayer(path + minutos_ + ".wav");
+                        minutos = minutos - 40;
+                        sound_minutos = new SoundPlayer(path + minutos + ".wav");
                     }
-                    else if (minutos_ == 50)
+                    else if (minutos == 50)
                     {
-                        sound_minutos = new SoundPlayer(path + minutos_ + ".wav");
+                        sound_minutos = new SoundPlayer(path + minutos + ".wav");
                     }
-                    else if (minutos_ > 50 && minutos_ < 60)
+                    else if (minutos > 50 && minutos < 60)
                     {
                         sound_20o30o40o50 = new SoundPlayer(path + "50y.wav");
-                        minutos_ = minutos_ - 50;
-                        sound_minutos = new SoundPlayer(path + minutos_ + ".wav");
+                        minutos = minutos - 50;
+                        sound_minutos = new SoundPlayer(path + minutos + ".wav");
                     }
 
                     sound_Bienvenida.PlaySync();
@@ -425,8 +425,8 @@ namespace BoleteraPrirenix.PLC
                 if (Directory.Exists("audios"))
                 {
                     string path = "audios/";
-                    SoundPlayer sound_error = new SoundPlayer(path + audio);
-                    sound_error.PlaySync();
+                    SoundPlayer sound = new SoundPlayer(path + audio);
+                    sound.PlaySync();
                 }
             }
             catch
@@ -552,15 +552,14 @@ namespace BoleteraPrirenix.PLC
             var nombre = "boletos_" + DateTime.Now.ToString("yyyyMMddHHmmss") + ".csv";
             var data = "id,boleto,fechaHora,folio,\n";
 
-            TBBoletos dbBoletos = new TBBoletos();
             var tbBoletos = boletosDB.getData(desde, hasta);
 
             if (tbBoletos != null)
             {
-                foreach (TBBoletos db in tbBoletos)
+                foreach (TBBoletos boleto in tbBoletos)
                 {
                     // Fields are not quoted, so a comma in a ticket code would break the columns.
-                    data += db.id.ToString() + "," + db.boleto + "," + db.dateTimeBoleto.ToString("dd/MM/yyyy HH:mm:ss") + "," + db.folio.ToString() + ",\n";
+                    data += boleto.id.ToString() + "," + boleto.boleto + "," + boleto.dateTimeBoleto.ToString("dd/MM/yyyy HH:mm:ss") + "," + boleto.folio.ToString() + ",\n";
                 }
 
                 using (FileStream fs = File.Create(nombre))

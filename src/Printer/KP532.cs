@@ -200,9 +200,9 @@ namespace BoleteraPrirenix.Printer
         /// </summary>
         public bool takeTicket(SerialPort portPrinter)
         {
-            bool taked = true;
+            bool esperando = true;
             Thread.Sleep(500);
-            while (taked)
+            while (esperando)
             {
                 // Stale bytes are discarded so the next read is the answer to this request.
                 portPrinter.DiscardInBuffer();

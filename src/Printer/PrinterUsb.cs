@@ -175,20 +175,20 @@ namespace BoleteraPrirenix.Printer
             return data.Count(f => f == '\n') + 1;
         }
 
-        private StringFormat format(string aligment)
+        private StringFormat format(string alignment)
         {
             StringFormat fm = new StringFormat();
 
-            if(aligment == "center")
+            if(alignment == "center")
             {
                 fm.Alignment = StringAlignment.Center;
                 fm.LineAlignment = StringAlignment.Center;
-            } else if(aligment == "left")
+            } else if(alignment == "left")
             {
                 fm.Alignment = StringAlignment.Near;
                 fm.LineAlignment = StringAlignment.Near;
             }
-            else if (aligment == "right")
+            else if (alignment == "right")
             {
                 fm.Alignment = StringAlignment.Far;
                 fm.LineAlignment = StringAlignment.Far;

@@ -62,7 +62,7 @@ namespace BoleteraPrirenix.DBSQLite.TBConfiguracion
                                 conf.servidorPuerto = reader["servidorPuerto"].ToString();
                                 conf.servidorUsuario = reader["servidorUsuario"].ToString();
                                 conf.servidorContrasena = reader["servidorContrasena"].ToString();
-                                conf.validarVahiculoAdentro = Convert.ToBoolean(int.Parse(reader["validarVehiculoAdentro"].ToString()));
+                                conf.validarVehiculoAdentro = Convert.ToBoolean(int.Parse(reader["validarVehiculoAdentro"].ToString()));
                                 conf.pulsos = Convert.ToInt32(reader["pulsos"].ToString());
                                 conf.usarServidorWeb = Convert.ToBoolean(int.Parse(reader["usarServidorWeb"].ToString()));
                                 conf.regMovPensiones = Convert.ToBoolean(int.Parse(reader["regMovPensiones"].ToString()));
@@ -249,8 +249,7 @@ namespace BoleteraPrirenix.DBSQLite.TBConfiguracion
         }
     }
     /// <summary>
-    /// In-memory copy of the settings row. Property names follow the columns, except that
-    /// validarVahiculoAdentro maps to the validarVehiculoAdentro column.
+    /// In-memory copy of the settings row. Property names follow the columns.
     /// </summary>
     public class TBConfiguracion
     {
@@ -284,7 +283,7 @@ namespace BoleteraPrirenix.DBSQLite.TBConfiguracion
         public string servidorPuerto { get; set; }
         public string servidorUsuario { get; set; }
         public string servidorContrasena { get; set; }
-        public bool validarVahiculoAdentro { get; set; }
+        public bool validarVehiculoAdentro { get; set; }
         public int pulsos { get; set; }
         public bool usarServidorWeb { get; set; }
         public bool regMovPensiones { get; set; }
